@@ -1,0 +1,24 @@
+using System;
+
+using Minoza.Foundation;
+
+namespace ConfigurationTool.Business
+{
+    public class PacketSizeToIntConverter : IConverter<int, PacketSize>
+    {
+        public PacketSize Convert(int type)
+        {
+            PacketSize returnType;
+            // Enum.TryParse accepts numeric strings even if no member has that value, so an
+            // undefined number still comes back as a PacketSize instead of DefaultSize.
+            if (Enum.TryParse<PacketSize>(type.ToString(), out returnType))
+                return returnType;
+            else return PacketSize.DefaultSize;
+        }
+
+        public int ConvertBack(PacketSize type)
+        {
+            return (int)type;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using Minoza.Foundation;
+
+namespace ConfigurationTool
+{
+    /// <summary>
+    /// App subscribes both SaveAllHandler and SaveServerConfigHandler with this signature.
+    /// </summary>
+    public delegate void SaveAllConfiguration();
+    public delegate void SaveNetworkConfiguration(string ipAddress);
+
+    interface IWindowController
+    {
+        Nullable<bool> Result { get; }
+        void ShowWindow();
+    }
+
+}

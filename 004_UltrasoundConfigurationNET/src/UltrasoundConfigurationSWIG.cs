@@ -1,0 +1,8 @@
+namespace UltrasoundConfiguration.NET {
+/// <summary>
+/// This class declares no members and holds no state.
+/// </summary>
+public class UltrasoundConfigurationSWIG {
+}
+
+}
