@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace UltrasoundConfiguration.NET {
+namespace PritaTor.Instrumentation.NET {
 
 /// <summary>
 /// Wraps a native configuration pointer; the ownership flag decides whether disposing deletes the
@@ -32,7 +32,7 @@ public class IUltrasoundConfiguration : IDisposable {
           // The flag is cleared before deleting, so a repeat or finalizer Dispose cannot delete
           // twice.
           swigCMemOwnBase = false;
-          UltrasoundConfigurationSWIGPINVOKE.delete_IUltrasoundConfiguration(swigCPtr);
+          InstrumentationSWIGPINVOKE.delete_IUltrasoundConfiguration(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -43,43 +43,43 @@ public class IUltrasoundConfiguration : IDisposable {
   }
 
   public virtual IDigitizerTechnology GetDigitizerTechnology(UltrasoundTechnology technology) {
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_GetDigitizerTechnology(swigCPtr, (int)technology);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_GetDigitizerTechnology(swigCPtr, (int)technology);
     // The new wrapper owns the native object; a zero pointer yields null.
     IDigitizerTechnology ret = (cPtr == IntPtr.Zero) ? null : new IDigitizerTechnology(cPtr, true);
     // Native errors are queued during the call and rethrown here, after it returns.
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IFiringBeamSetCollection GetFiringBeamSetCollection() {
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_GetFiringBeamSetCollection(swigCPtr);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_GetFiringBeamSetCollection(swigCPtr);
     IFiringBeamSetCollection ret = (cPtr == IntPtr.Zero) ? null : new IFiringBeamSetCollection(cPtr, true);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IUltrasoundConfiguration.RecurrenceMode GetRecurrenceMode() {
     // No range check is done, so an undeclared native value passes through as an unnamed enum
     // value.
-    IUltrasoundConfiguration.RecurrenceMode ret = (IUltrasoundConfiguration.RecurrenceMode)UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_GetRecurrenceMode(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IUltrasoundConfiguration.RecurrenceMode ret = (IUltrasoundConfiguration.RecurrenceMode)InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_GetRecurrenceMode(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual void SetRecurrenceMode(IUltrasoundConfiguration.RecurrenceMode mode) {
-    UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_SetRecurrenceMode(swigCPtr, (int)mode);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_SetRecurrenceMode(swigCPtr, (int)mode);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual bool IsTechnologySupported(UltrasoundTechnology technology) {
-    bool ret = UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_IsTechnologySupported(swigCPtr, (int)technology);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_IsTechnologySupported(swigCPtr, (int)technology);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual void CopyFrom(IUltrasoundConfiguration ultrasoundConfig) {
-    UltrasoundConfigurationSWIGPINVOKE.IUltrasoundConfiguration_CopyFrom(swigCPtr, IUltrasoundConfiguration.getCPtr(ultrasoundConfig));
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    InstrumentationSWIGPINVOKE.IUltrasoundConfiguration_CopyFrom(swigCPtr, IUltrasoundConfiguration.getCPtr(ultrasoundConfig));
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>

@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET
+namespace PritaTor.Instrumentation.NET
 {
     /// <summary>
     /// Enumeration defining the available Ultrasound technologies

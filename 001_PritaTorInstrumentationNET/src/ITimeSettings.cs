@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET {
+namespace PritaTor.Instrumentation.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -29,7 +29,7 @@ public class ITimeSettings : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwnBase) {
           swigCMemOwnBase = false;
-          UltrasoundConfigurationSWIGPINVOKE.delete_ITimeSettings(swigCPtr);
+          InstrumentationSWIGPINVOKE.delete_ITimeSettings(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -73,46 +73,46 @@ public class ITimeSettings : IDisposable {
   /// on the native side.
   /// </summary>
   public virtual int GetAscanCompressionFactor() {
-    int ret = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_GetAscanCompressionFactor(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = InstrumentationSWIGPINVOKE.ITimeSettings_GetAscanCompressionFactor(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IAdjustedParameterCollection SetAscanCompressionFactor(int compressionFactor) {
     // compressionFactor is passed unchecked, including zero and negative values.
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_SetAscanCompressionFactor(swigCPtr, compressionFactor);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.ITimeSettings_SetAscanCompressionFactor(swigCPtr, compressionFactor);
     IAdjustedParameterCollection ret = (cPtr == IntPtr.Zero) ? null : new IAdjustedParameterCollection(cPtr, true);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual ITimeSettings.AscanSynchroMode GetAscanSynchroMode() {
-    ITimeSettings.AscanSynchroMode ret = (ITimeSettings.AscanSynchroMode)UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_GetAscanSynchroMode(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ITimeSettings.AscanSynchroMode ret = (ITimeSettings.AscanSynchroMode)InstrumentationSWIGPINVOKE.ITimeSettings_GetAscanSynchroMode(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IAdjustedParameterCollection SetAscanSynchroMode(ITimeSettings.AscanSynchroMode ascanSynchroMode) {
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_SetAscanSynchroMode(swigCPtr, (int)ascanSynchroMode);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.ITimeSettings_SetAscanSynchroMode(swigCPtr, (int)ascanSynchroMode);
     IAdjustedParameterCollection ret = (cPtr == IntPtr.Zero) ? null : new IAdjustedParameterCollection(cPtr, true);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual ITimeSettings.SamplingDecimationFactor GetSamplingDecimationFactor() {
     // The native int is cast without a range check, so a value not listed in
     // SamplingDecimationFactor comes through as an unnamed enum value.
-    ITimeSettings.SamplingDecimationFactor ret = (ITimeSettings.SamplingDecimationFactor)UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_GetSamplingDecimationFactor(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ITimeSettings.SamplingDecimationFactor ret = (ITimeSettings.SamplingDecimationFactor)InstrumentationSWIGPINVOKE.ITimeSettings_GetSamplingDecimationFactor(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IAdjustedParameterCollection SetSamplingDecimationFactor(ITimeSettings.SamplingDecimationFactor samplingDecimationFactor) {
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_SetSamplingDecimationFactor(swigCPtr, (int)samplingDecimationFactor);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.ITimeSettings_SetSamplingDecimationFactor(swigCPtr, (int)samplingDecimationFactor);
     // If an error is pending, the collection just built is not returned, and its finalizer deletes
     // the native object.
     IAdjustedParameterCollection ret = (cPtr == IntPtr.Zero) ? null : new IAdjustedParameterCollection(cPtr, true);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -120,21 +120,21 @@ public class ITimeSettings : IDisposable {
   /// Read-only here, since no setter is exposed for the sampling resolution.
   /// </summary>
   public virtual double GetAscanSamplingResolution() {
-    double ret = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_GetAscanSamplingResolution(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = InstrumentationSWIGPINVOKE.ITimeSettings_GetAscanSamplingResolution(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual ITimeSettings.TCGSynchroMode GetTCGSynchroMode() {
-    ITimeSettings.TCGSynchroMode ret = (ITimeSettings.TCGSynchroMode)UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_GetTCGSynchroMode(swigCPtr);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ITimeSettings.TCGSynchroMode ret = (ITimeSettings.TCGSynchroMode)InstrumentationSWIGPINVOKE.ITimeSettings_GetTCGSynchroMode(swigCPtr);
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual IAdjustedParameterCollection SetTCGSynchroMode(ITimeSettings.TCGSynchroMode tcgSynchroMode) {
-    IntPtr cPtr = UltrasoundConfigurationSWIGPINVOKE.ITimeSettings_SetTCGSynchroMode(swigCPtr, (int)tcgSynchroMode);
+    IntPtr cPtr = InstrumentationSWIGPINVOKE.ITimeSettings_SetTCGSynchroMode(swigCPtr, (int)tcgSynchroMode);
     IAdjustedParameterCollection ret = (cPtr == IntPtr.Zero) ? null : new IAdjustedParameterCollection(cPtr, true);
-    if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
