@@ -120,7 +120,8 @@ namespace InstrumentConfig
                 // Find the connection linked to the instrument
                 int connectionInstrumentNumber = -1;
                 int connectionSelectedByUserNumber = 0;
-                String ipv4AddressInstrument = "192.168.0.1";
+                // The instrument address comes from the INSTRUMENT_ADDRESS setting when it is set.
+                String ipv4AddressInstrument = Environment.GetEnvironmentVariable("INSTRUMENT_ADDRESS") ?? "192.168.0.1";
                 String ipv4MaskInstrument = "255.255.0.0";
 
                 List<NetworkInfo> networkList = new List<NetworkInfo>();
@@ -263,7 +264,9 @@ namespace InstrumentConfig
                 bool TCP21FirewallRuleFound = false;
                 // The firewall policy is reached through late-bound COM by ProgID. Its rules are
                 // read through the minimal interfaces declared at the end of this file.
-                var firewallRules = System.Activator.CreateInstance(System.Type.GetTypeFromProgID("HNetCfg.FWPolicy2"));
+                // The FIREWALL_POLICY_TYPE setting names a type that stands in for the policy.
+                string firewallPolicyType = Environment.GetEnvironmentVariable("FIREWALL_POLICY_TYPE");
+                var firewallRules = System.Activator.CreateInstance(String.IsNullOrEmpty(firewallPolicyType) ? System.Type.GetTypeFromProgID("HNetCfg.FWPolicy2") : System.Type.GetType(firewallPolicyType, true));
                 foreach (NetFwTypeLib.INetFwRule rule in ((NetFwTypeLib.INetFwPolicy2)firewallRules).Rules) {
                     // Protocol 17 is UDP and 6 is TCP, using the IANA protocol numbers that the
                     // firewall API uses. A rule counts only when its name, port string and
@@ -329,7 +332,7 @@ namespace InstrumentConfig
                 // Find device
                 Console.WriteLine("\nSearching for device...\n");
                 IDeviceDiscovery discovery = IDeviceDiscovery.Create(ipv4AddressInstrument);
-                // Waits up to 5000 ms for the instrument at the fixed address.
+                // Waits up to 5000 ms for the instrument at its address.
                 DiscoverResult discoverResult = discovery.DiscoverFor(5000);
                 if (discoverResult.status != DiscoverResult.Status.DeviceFound) {
                     throw new Exception("DeviceFound not found.");

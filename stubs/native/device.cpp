@@ -165,8 +165,8 @@ SWIGEXPORT void CSharp_IDevice_Download(void *self, void *package) {
   std::string folder = device->StorageFolder();
   mkdir(folder.c_str(), 0755);
   std::ofstream target(folder + "/" + firmware->path.substr(firmware->path.rfind('/') + 1), std::ios::binary);
-  target << source.rdbuf();
   if (!target) SWIG_Throw(SWIG_IOException, "Cannot store firmware package on the device.");
+  else if (source.peek() != EOF) target << source.rdbuf();
 }
 
 SWIGEXPORT void CSharp_IDevice_Start(void *self, void *package) {

@@ -58,7 +58,7 @@ struct DeviceDiscovery {
   std::string address;
   bool simulator = false;
   int platform = 0;
-  int model = 0;
+  int model = 4;  // a device found on the network is a PA32x128 unless a simulator says otherwise
 };
 
 std::string Setting(const char *name, const std::string &fallback);
