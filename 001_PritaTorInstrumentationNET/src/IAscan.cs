@@ -62,8 +62,9 @@ public class IAscan : IDisposable {
   /// takes Marshal calls. GetSampleQuantity gives the sample count.
   /// </summary>
   public virtual IntPtr GetData() {
+    IntPtr ret = InstrumentationSWIGPINVOKE.IAscan_GetData(swigCPtr);
     if (InstrumentationSWIGPINVOKE.SWIGPendingException.Pending) throw InstrumentationSWIGPINVOKE.SWIGPendingException.Retrieve();
-    return InstrumentationSWIGPINVOKE.IAscan_GetData(swigCPtr);
+    return ret;
   }
 
   public virtual ISyncSource GetSyncSource() {
