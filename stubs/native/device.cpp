@@ -15,7 +15,7 @@ std::string Setting(const char *name, const std::string &fallback) {
   return (value && *value) ? std::string(value) : fallback;
 }
 
-static std::string DeviceAddress() {
+std::string DeviceAddress() {
   return Setting("PRITATOR_STUB_DEVICE_ADDRESS", "192.168.0.1");
 }
 
@@ -120,6 +120,12 @@ static void *Discover(void *self, int duration) {
   if (discovery->simulator || discovery->address == DeviceAddress()) {
     result->status = DeviceFound;
     result->device = DeviceAt(discovery->address, discovery->platform, discovery->model);
+    if (discovery->simulator) {
+      std::lock_guard<std::mutex> deviceGuard(result->device->lock);
+      result->device->platform = discovery->platform;
+      result->device->model = discovery->model;
+    }
+    Log("Discovery of " + discovery->address + ": device found");
     return wrap(result);
   }
   auto stop = [discovery] { return discovery->interrupt; };
@@ -127,6 +133,7 @@ static void *Discover(void *self, int duration) {
                                   : discovery->interrupted.wait_for(guard, std::chrono::milliseconds(duration), stop);
   discovery->interrupt = false;
   result->status = interrupted ? Interrupted : Timeout;
+  Log("Discovery of " + discovery->address + (interrupted ? ": interrupted" : ": timeout"));
   return wrap(result);
 }
 

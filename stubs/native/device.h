@@ -7,6 +7,11 @@
 //                                 (default: FirmwarePackages in the current directory)
 //   PRITATOR_STUB_DEVICE_STORAGE  folder where the device keeps downloaded packages
 //                                 (default: /tmp/pritator-device-<address>)
+//   PRITATOR_STUB_LINKED_DEVICES  the linked devices: groups split by ';', each a ','-separated list
+//                                 of addresses, where a device's parent is the one listed before it
+//                                 (default: the device address alone)
+//   PRITATOR_STUB_LOG             the file EnableLogger appends discovery outcomes to
+//                                 (default: PritaTor.Instrumentation.log in the current directory)
 #pragma once
 
 #include "swig.h"
@@ -61,7 +66,13 @@ struct DeviceDiscovery {
   int model = 0;
 };
 
+// Synchronised devices; the first is the master.
+typedef std::vector<std::shared_ptr<Device>> SyncedDeviceCollection;
+
 std::string Setting(const char *name, const std::string &fallback);
+std::string DeviceAddress();
+// Appends a line to the log once EnableLogger has opened it.
+void Log(const std::string &line);
 
 // The device at an address: the same object for every discovery of that address.
 std::shared_ptr<Device> DeviceAt(const std::string &address, int platform, int model);
