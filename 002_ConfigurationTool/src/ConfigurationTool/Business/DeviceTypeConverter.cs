@@ -6,19 +6,19 @@ using Minoza.Foundation;
 namespace ConfigurationTool.Business
 {
     /// <summary>
-    /// Maps the device type both ways unchanged, which relies on the two types converting
-    /// implicitly.
+    /// Maps the device type both ways by casting, so the two enums must keep the same members
+    /// in the same order.
     /// </summary>
     public class DeviceTypeConverter : IConverter<OCSC::DeviceType, DeviceType>
     {
         public DeviceType Convert(OCSC::DeviceType type)
         {
-            return type;
+            return (DeviceType)type;
         }
 
         public OCSC::DeviceType ConvertBack(DeviceType type)
         {
-            return type;
+            return (OCSC::DeviceType)type;
         }
     }
 }
