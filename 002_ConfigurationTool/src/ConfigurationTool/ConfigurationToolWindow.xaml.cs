@@ -10,7 +10,8 @@ namespace ConfigurationTool
     {
         #region Constructor
         /// <summary>
-        /// The only content is the DeviceDataGrid declared in XAML.
+        /// The content, DeviceDataGrid and its buttons, is declared in XAML and bound to the
+        /// controller set as DataContext.
         /// </summary>
         public ConfigurationToolWindow()
         {
