@@ -241,3 +241,18 @@ SWIGEXPORT unsigned int CSharp_IFirmwarePackage_Support(void *self, int platform
   FirmwarePackage *package = get<FirmwarePackage>(self);
   return package && package->name.substr(0, package->name.find('-')) == Name(PlatformNames, platform, PlatformUnknown);
 }
+
+// ---- IDeviceNetworkInfo: the address of the adapter a device is reached through ----
+
+struct DeviceNetworkInfo {
+  std::string adapterAddress;
+};
+
+SWIGEXPORT void CSharp_delete_IDeviceNetworkInfo(void *self) {
+  release<DeviceNetworkInfo>(self);
+}
+
+SWIGEXPORT char *CSharp_IDeviceNetworkInfo_GetAdapterIpAddress(void *self) {
+  DeviceNetworkInfo *info = get<DeviceNetworkInfo>(self);
+  return info ? SWIG_String(info->adapterAddress) : nullptr;
+}

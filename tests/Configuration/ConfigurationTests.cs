@@ -37,7 +37,7 @@ public class ConfigurationTests {
     config.SetDeviceName("Bench");
     IUltrasoundConfiguration ultrasound = config.GetUltrasoundConfiguration();
     ultrasound.SetRecurrenceMode(IUltrasoundConfiguration.RecurrenceMode.Manual);
-    Assert.False(ultrasound.IsTechnologySupported(UltrasoundTechnology.PhasedArray));
+    Assert.True(ultrasound.IsTechnologySupported(UltrasoundTechnology.PhasedArray));
     IDigitizerTechnology ut = ultrasound.GetDigitizerTechnology(UltrasoundTechnology.Conventional);
     IPulserVoltageCollection voltages = ut.GetPulserVoltageCollection();
     ut.SetPulserVoltage(voltages.GetPulserVoltage(voltages.GetCount() - 1));
