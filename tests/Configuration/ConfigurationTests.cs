@@ -182,27 +182,14 @@ public class ConfigurationTests {
     File.Delete(path);
   }
 
-  // Resolves every native entry of the configuration classes, as the first call of each would.
+  // Resolves every native entry the wrapper calls, as the first call of each would.
   [Fact]
-  public void EveryConfigurationEntryIsInTheNativeLibrary() {
-    string[] classes = {
-      "IDeviceConfiguration", "IDeviceConfigurationCollection", "IUltrasoundConfiguration", "IDigitizerTechnology",
-      "IPulserVoltageCollection", "ISmoothingFilterCollection", "IDigitizingSettings", "ITimeSettings", "IFilterSettings",
-      "IDigitalBandPassFilter", "IDigitalBandPassFilterCollection", "IAmplitudeSettings", "IPulsingSettings",
-      "IBeamSetFactory", "IBeamSet", "IBeamFormation", "IBeamFormationCollection", "IElementDelay",
-      "IElementDelayCollection", "IBeam", "IGate", "IGateCollection", "IGateFunction", "ITcg", "ITcgPoint",
-      "ITcgPointCollection", "ITcgType", "ITcgTypeCollection", "IFiringBeam", "IFiringBeamSet",
-      "IFiringBeamSetCollection", "IConnector", "IConnectorCollection", "IEncoder", "IEncoderCollection",
-      "IGpioConnector", "IGpioConnectorCollection", "IDigitalInputPin", "IDigitalInputPinCollection",
-      "IDigitalOutputPin", "IDigitalOutputPinCollection", "IAdjustedParameter", "IAdjustedParameterCollection"
-    };
+  public void EveryNativeEntryIsInTheNativeLibrary() {
     MethodInfo[] entries = typeof(IBeam).Assembly.GetType("PritaTor.Instrumentation.NET.InstrumentationSWIGPINVOKE")
         .GetMethods(BindingFlags.Public | BindingFlags.Static)
         .Where(m => (m.Attributes & MethodAttributes.PinvokeImpl) != 0)
-        .Where(m => classes.Contains(m.Name.Replace("delete_", "").Split('_')[0])
-                    || m.Name == "IDevice_GetConfiguration" || m.Name == "IDevice_ResetConfiguration")
         .ToArray();
-    Assert.Equal(281, entries.Length);
+    Assert.Equal(445, entries.Length);
     foreach (MethodInfo entry in entries) Marshal.Prelink(entry);
   }
 }
