@@ -29,7 +29,7 @@ public class ConfigurationTests {
 
   [Fact]
   public void DeviceConfigurationAndDigitizerSettingsAreKept() {
-    IDevice device = IDeviceDiscovery.Create("192.168.0.1").DiscoverFor(100).device;
+    IDevice device = IDeviceDiscovery.CreateSimulatorDiscovery("127.0.2.1", IDeviceInfo.Platform.FocusPx, IDeviceInfo.Model.PA32x128).DiscoverFor(100).device;
     Assert.True(device.ResetConfiguration());
     IDeviceConfiguration config = device.GetConfiguration();
     Assert.Equal(device.GetInfo().GetSerialNumber(), config.GetSerialNumber());
