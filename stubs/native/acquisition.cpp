@@ -247,7 +247,7 @@ SWIGEXPORT void CSharp_IAcquisition_ApplyConfiguration(void *self) {
 // The master device's encoders.
 SWIGEXPORT void *CSharp_IAcquisition_GetEncoders(void *self) {
   Acquisition *o = get<Acquisition>(self);
-  if (!o) return nullptr;
+  if (!o || o->devices.empty()) return nullptr;
   std::shared_ptr<DeviceConfiguration> config = ConfigurationOf(o->devices.front());
   return wrap(std::shared_ptr<EncoderCollection>(config, &config->encoders));
 }
