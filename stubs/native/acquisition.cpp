@@ -9,8 +9,6 @@
 #include <chrono>
 #include <thread>
 
-SWIGEXPORT void *CSharp_IDevice_GetConfiguration(void *self);
-
 enum AcquisitionState { AcquisitionStarted, AcquisitionStopped, AcquisitionWaitingForData };
 enum WaitStatus { CycleAcquired, NewConfigurationApplied, Stopped };
 enum WaitStatusEx { DataAvailable, NoMoreData };
@@ -89,12 +87,9 @@ struct Acquisition {
   std::chrono::steady_clock::time_point nextCycle;
 };
 
-static std::shared_ptr<DeviceConfiguration> ConfigurationOf(const std::shared_ptr<Device> &device) {
-  void *d = wrap(device), *h = CSharp_IDevice_GetConfiguration(d);
-  std::shared_ptr<DeviceConfiguration> config = handle<DeviceConfiguration>(h);
-  release<DeviceConfiguration>(h);
-  release<Device>(d);
-  return config;
+// A handle on the encoders of a device configuration, keeping the configuration alive.
+static void *Encoders(const std::shared_ptr<DeviceConfiguration> &config) {
+  return wrap(std::shared_ptr<EncoderCollection>(config, &config->encoders));
 }
 
 // One cycle of every device of the acquisition, in firing order.
@@ -103,7 +98,7 @@ static std::shared_ptr<CycleData> Cycle(Acquisition &acquisition) {
   cycle->id = ++acquisition.cycles;
   unsigned order = 0;
   for (const std::shared_ptr<Device> &device : acquisition.devices) {
-    std::shared_ptr<DeviceConfiguration> config = ConfigurationOf(device);
+    std::shared_ptr<DeviceConfiguration> config = ConfigurationOf(*device);
     for (const std::shared_ptr<FiringBeamSet> &firing : config->ultrasound.firingBeamSets) {
       for (const Beam &beam : firing->beamSet->beams) {
         const DigitizingSettings &digitizing = firing->beamSet->digitizing;
@@ -226,7 +221,7 @@ SWIGEXPORT double CSharp_IAcquisition_GetThroughput(void *self) {
   if (!o) return 0;
   double bytes = 0;
   for (const std::shared_ptr<Device> &device : o->devices)
-    for (const std::shared_ptr<FiringBeamSet> &firing : ConfigurationOf(device)->ultrasound.firingBeamSets)
+    for (const std::shared_ptr<FiringBeamSet> &firing : ConfigurationOf(*device)->ultrasound.firingBeamSets)
       for (const Beam &beam : firing->beamSet->beams)
         bytes += AscanSampleQuantity(beam) * (firing->beamSet->digitizing.amplitude.dataSize / 8);
   return bytes * o->rate;
@@ -248,15 +243,14 @@ SWIGEXPORT void CSharp_IAcquisition_ApplyConfiguration(void *self) {
 SWIGEXPORT void *CSharp_IAcquisition_GetEncoders(void *self) {
   Acquisition *o = get<Acquisition>(self);
   if (!o || o->devices.empty()) return nullptr;
-  std::shared_ptr<DeviceConfiguration> config = ConfigurationOf(o->devices.front());
-  return wrap(std::shared_ptr<EncoderCollection>(config, &config->encoders));
+  return Encoders(ConfigurationOf(*o->devices.front()));
 }
 
 SWIGEXPORT void *CSharp_IAcquisition_GetConfiguration(void *self) {
   Acquisition *o = get<Acquisition>(self);
   if (!o) return nullptr;
   auto devices = std::make_shared<DeviceConfigurationCollection>();
-  for (const std::shared_ptr<Device> &device : o->devices) devices->push_back(ConfigurationOf(device));
+  for (const std::shared_ptr<Device> &device : o->devices) devices->push_back(ConfigurationOf(*device));
   return wrap(std::make_shared<AcquisitionConfiguration>(AcquisitionConfiguration{o->firingTrigger, o->rate, devices}));
 }
 
@@ -311,8 +305,7 @@ PART(IAcquisitionConfiguration_GetDeviceConfigurations, AcquisitionConfiguration
 SWIGEXPORT void *CSharp_IAcquisitionConfiguration_GetEncoders(void *self) {
   AcquisitionConfiguration *o = get<AcquisitionConfiguration>(self);
   if (!o || o->devices->empty()) return nullptr;
-  std::shared_ptr<DeviceConfiguration> config = o->devices->front();
-  return wrap(std::shared_ptr<EncoderCollection>(config, &config->encoders));
+  return Encoders(o->devices->front());
 }
 
 // Equal when trigger, rate and the device configurations are the same.

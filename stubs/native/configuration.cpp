@@ -53,12 +53,15 @@ static std::shared_ptr<DeviceConfiguration> DeviceDefaults(const Device &device)
   return config;
 }
 
+std::shared_ptr<DeviceConfiguration> ConfigurationOf(Device &device) {
+  std::lock_guard<std::mutex> guard(device.lock);
+  if (!device.configuration) device.configuration = DeviceDefaults(device);
+  return device.configuration;
+}
+
 SWIGEXPORT void *CSharp_IDevice_GetConfiguration(void *self) {
   Device *device = get<Device>(self);
-  if (!device) return nullptr;
-  std::lock_guard<std::mutex> guard(device->lock);
-  if (!device->configuration) device->configuration = DeviceDefaults(*device);
-  return wrap(device->configuration);
+  return device ? wrap(ConfigurationOf(*device)) : nullptr;
 }
 
 SWIGEXPORT unsigned int CSharp_IDevice_ResetConfiguration(void *self) {

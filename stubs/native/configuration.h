@@ -252,6 +252,10 @@ typedef std::vector<std::shared_ptr<DeviceConfiguration>> DeviceConfigurationCol
 // A configuration with the fixed defaults of a platform and model.
 std::shared_ptr<DeviceConfiguration> NewConfiguration(int platform, int model);
 
+struct Device;
+// The device's configuration, made from the defaults of its platform and model on first use.
+std::shared_ptr<DeviceConfiguration> ConfigurationOf(Device &device);
+
 // ---- Helpers for the entries ----
 
 inline std::string Str(const char *text) {
