@@ -315,10 +315,9 @@ namespace ConfigurationTool
 
         private void BootPDeviceChangedEvent(Object sender, EventArgs args)
         {
-            var config = sender as DeviceConfigurationInfo;
-            // Any device's change replaces HasError with that device's own flag, so the latest
-            // reporting device decides the value.
-            HasError = config.HasError;
+            // Any device's change recomputes HasError over all devices, so it stays true while any
+            // row is in error.
+            HasError = DeviceConfiguration.BootpDevices.Any(d => d.HasError);
         }
 
         private void DetectPod(Business.BootpInfo bootPDevice)
