@@ -223,6 +223,7 @@ namespace InstrumentConfig
                     // The process waits for netsh to exit before the bind loop starts. The exit
                     // code is not checked, so the bind loop is the only test of success.
                     process.WaitForExit();
+                    process.Dispose();
 
                     IPAddress localAddress = IPAddress.Parse(ipv4AddressInstrument);
                     // Binding a TCP socket to the instrument address and port 21 only succeeds
@@ -304,6 +305,7 @@ namespace InstrumentConfig
                     processUDP.StartInfo.CreateNoWindow = true;
                     processUDP.Start();
                     processUDP.WaitForExit();
+                    processUDP.Dispose();
                 }
 
                 // Firewall rule on TCP port 21
@@ -316,6 +318,7 @@ namespace InstrumentConfig
                     processTCP.StartInfo.CreateNoWindow = true;
                     processTCP.Start();
                     processTCP.WaitForExit();
+                    processTCP.Dispose();
                 }
 
                 // Firewall rules mode
@@ -335,10 +338,9 @@ namespace InstrumentConfig
                 // Waits up to 5000 ms for the instrument at its address.
                 DiscoverResult discoverResult = discovery.DiscoverFor(5000);
                 if (discoverResult.status != DiscoverResult.Status.DeviceFound) {
+                    discovery.Dispose();
                     throw new Exception("DeviceFound not found.");
                 }
-                // The discovery object is only disposed on success. When nothing is found, the
-                // exception skips this line.
                 discovery.Dispose();
 
                 // Display device information
