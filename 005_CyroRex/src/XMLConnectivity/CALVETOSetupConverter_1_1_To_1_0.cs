@@ -143,6 +143,9 @@ namespace XMLConnectivity
                 {
                     var newProbe = currentProbe as CALVETOSetup_1_1.DualProbe;
                     var oldDualProbe = oldProbe as CyroRex.DualProbe;
+                    // Emptied first: the dual probe was made with a blank slot per element, and
+                    // each slot is added again below with its Enabled flag, so none is doubled.
+                    oldDualProbe.ReceiverElements.Clear();
                     foreach (var element in newProbe.ReceivingTransducer.Elements)
                     {
                         oldDualProbe.ReceiverElements.Add(new CyroRex.Element());
