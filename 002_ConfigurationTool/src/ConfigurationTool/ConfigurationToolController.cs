@@ -41,6 +41,7 @@ namespace ConfigurationTool
         /// </summary>
         private int m_maxBootpDeviceCount = 0;
         private bool m_hasError = false;
+        private volatile bool m_windowClosed = false;
         // Constructor 
         public ConfigurationToolController(DeviceConfiguration deviceConfig, ServerConfiguration serverConfig, NetworkConfiguration networkConfiguration, IDeviceInfoFactory deviceInfoFactory, int maxBootpDeviceCount)
         {
@@ -62,6 +63,8 @@ namespace ConfigurationTool
         {
             window = new ConfigurationToolWindow();
             window.DataContext = this;
+            // Closing the window stops the DetectPod polling threads.
+            window.Closed += (sender, args) => m_windowClosed = true;
             window.Show();
         }
 
@@ -253,9 +256,9 @@ namespace ConfigurationTool
                 tmpBootpDevice.Source.ServerIPAddress = ServerConfiguration.FTPParameters.IPAddress;
                 tmpBootpDevice.Source.ServerMaskAddress = ServerConfiguration.FTPParameters.SubnetMask;
 
-                // One polling thread per device; IsBackground lets the process exit even though
-                // DetectPod never returns. The foreach variable is captured per iteration under C#
-                // 5 and later.
+                // One polling thread per device, until the window closes; IsBackground lets the
+                // process exit while DetectPod still polls. The foreach variable is captured per
+                // iteration under C# 5 and later.
                 Thread detectPod = new Thread(() => DetectPod(tmpBootpDevice.Source));
                 detectPod.IsBackground = true;
                 detectPod.Start();
@@ -322,8 +325,8 @@ namespace ConfigurationTool
 
         private void DetectPod(Business.BootpInfo bootPDevice)
         {
-            // Polls every 500 ms until the process ends; nothing stops this loop.
-            while (true)
+            // Polls every 500 ms until the window closes.
+            while (!m_windowClosed)
             {
                 bootPDevice.UpdateConnectionStatus();
                 Thread.Sleep(500);

@@ -52,7 +52,7 @@ namespace ConfigurationTool
         {
             m_window = new NetworkConfigurationWindow();
             m_window.DataContext = this;
-            m_window.ShowDialog();
+            Result = m_window.ShowDialog();
         }
 
         private void InitDeviceNames()

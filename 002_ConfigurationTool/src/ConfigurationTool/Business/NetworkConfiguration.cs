@@ -222,7 +222,10 @@ namespace ConfigurationTool.Business
             // Refreshed after each netsh run so adapter addresses reflect the change just made.
             RefreshNetworkAdapters();
 
-            return p.ExitCode;
+            using (p)
+            {
+                return p.ExitCode;
+            }
         }
 
         NetworkInterface FindNetworkAdapaterWithIP()

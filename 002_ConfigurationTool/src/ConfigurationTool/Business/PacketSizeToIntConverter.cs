@@ -10,8 +10,8 @@ namespace ConfigurationTool.Business
         {
             PacketSize returnType;
             // Enum.TryParse accepts numeric strings even if no member has that value, so an
-            // undefined number still comes back as a PacketSize instead of DefaultSize.
-            if (Enum.TryParse<PacketSize>(type.ToString(), out returnType))
+            // undefined number is checked against the members and falls back to DefaultSize.
+            if (Enum.TryParse<PacketSize>(type.ToString(), out returnType) && Enum.IsDefined(typeof(PacketSize), returnType))
                 return returnType;
             else return PacketSize.DefaultSize;
         }

@@ -166,6 +166,7 @@ namespace ConfigurationTool.Business
             {
                 newStatus = Status.Connected;
             }
+            p.Dispose();
 
             Status = newStatus;
         }  
