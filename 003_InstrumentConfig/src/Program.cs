@@ -337,11 +337,10 @@ namespace InstrumentConfig
                 IDeviceDiscovery discovery = IDeviceDiscovery.Create(ipv4AddressInstrument);
                 // Waits up to 5000 ms for the instrument at its address.
                 DiscoverResult discoverResult = discovery.DiscoverFor(5000);
+                discovery.Dispose();
                 if (discoverResult.status != DiscoverResult.Status.DeviceFound) {
-                    discovery.Dispose();
                     throw new Exception("DeviceFound not found.");
                 }
-                discovery.Dispose();
 
                 // Display device information
                 IDevice device = discoverResult.device;
