@@ -215,8 +215,7 @@ namespace InstrumentConfig
                     Console.WriteLine("Modifying IP address settings...");
                     string arguments = "interface ip set address \"" + connectionNameSelected + "\" static " + ipv4AddressInstrument + " " + ipv4MaskInstrument;
                     Process process = new Process();
-                    ProcessStartInfo procInfo = new ProcessStartInfo("netsh", arguments);
-                    process.StartInfo = procInfo;
+                    process.StartInfo = new ProcessStartInfo("netsh", arguments);
                     process.StartInfo.UseShellExecute = false;
                     process.StartInfo.CreateNoWindow = true;
                     process.Start();
@@ -299,8 +298,7 @@ namespace InstrumentConfig
                     // every run would add another duplicate rule.
                     string argumentsUDP = "advfirewall firewall add rule name = \"PritaTor Instruments\" dir =in action = allow enable = yes localip = any protocol = udp localport = 67";
                     Process processUDP = new Process();
-                    ProcessStartInfo processInfoUDP = new ProcessStartInfo("netsh", argumentsUDP);
-                    processUDP.StartInfo = processInfoUDP;
+                    processUDP.StartInfo = new ProcessStartInfo("netsh", argumentsUDP);
                     processUDP.StartInfo.UseShellExecute = false;
                     processUDP.StartInfo.CreateNoWindow = true;
                     processUDP.Start();
@@ -312,8 +310,7 @@ namespace InstrumentConfig
                 if (!TCP21FirewallRuleFound) {
                     string argumentsTCP = "advfirewall firewall add rule name = \"PritaTor Instruments\" dir =in action = allow enable = yes localip = any protocol = tcp localport = 21";
                     Process processTCP = new Process();
-                    ProcessStartInfo processInfoTCP = new ProcessStartInfo("netsh", argumentsTCP);
-                    processTCP.StartInfo = processInfoTCP;
+                    processTCP.StartInfo = new ProcessStartInfo("netsh", argumentsTCP);
                     processTCP.StartInfo.UseShellExecute = false;
                     processTCP.StartInfo.CreateNoWindow = true;
                     processTCP.Start();
@@ -344,7 +341,7 @@ namespace InstrumentConfig
 
                 // Display device information
                 IDevice device = discoverResult.device;
-                IDeviceInfo deviceInfo = discoverResult.device.GetInfo();
+                IDeviceInfo deviceInfo = device.GetInfo();
                 Console.WriteLine(
                         "Serial Number".PadRight(18) +
                         "Platform".PadRight(18) +
