@@ -95,7 +95,7 @@ namespace InstrumentConfig
 
                 string versionInfo = "Unknown";
                 if (System.IO.File.Exists("PritaTor.Instrumentation.dll")) {
-                    versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo("PritaTor.Instrumentation.dll").FileVersion;
+                    versionInfo = FileVersionInfo.GetVersionInfo("PritaTor.Instrumentation.dll").FileVersion;
                 }
                 Console.WriteLine("OpenView SDK " + versionInfo + "\n");
 
@@ -266,7 +266,7 @@ namespace InstrumentConfig
                 // read through the minimal interfaces declared at the end of this file.
                 // The FIREWALL_POLICY_TYPE setting names a type that stands in for the policy.
                 string firewallPolicyType = Environment.GetEnvironmentVariable("FIREWALL_POLICY_TYPE");
-                var firewallRules = System.Activator.CreateInstance(String.IsNullOrEmpty(firewallPolicyType) ? System.Type.GetTypeFromProgID("HNetCfg.FWPolicy2") : System.Type.GetType(firewallPolicyType, true));
+                var firewallRules = Activator.CreateInstance(String.IsNullOrEmpty(firewallPolicyType) ? Type.GetTypeFromProgID("HNetCfg.FWPolicy2") : Type.GetType(firewallPolicyType, true));
                 foreach (NetFwTypeLib.INetFwRule rule in ((NetFwTypeLib.INetFwPolicy2)firewallRules).Rules) {
                     // Protocol 17 is UDP and 6 is TCP, using the IANA protocol numbers that the
                     // firewall API uses. A rule counts only when its name, port string and
