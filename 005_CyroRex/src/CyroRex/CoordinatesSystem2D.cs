@@ -1,5 +1,4 @@
 using System;
-using The = LorriTec;
 using System.Xml.Serialization;
 using System.ComponentModel;
 //3.3.9	ScanPlan

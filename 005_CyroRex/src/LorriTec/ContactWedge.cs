@@ -1,6 +1,5 @@
 using CyroRex;
 using System;
-using The = LorriTec;
 
 namespace LorriTec
 {

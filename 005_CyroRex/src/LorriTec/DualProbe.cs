@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using The = LorriTec;
-using TheO =  CyroRex;
 using System.ComponentModel;
 //3.3.9	ScanPlan
 //Elements of the data model: CALVETOSetup, Signature, Specimen, Geometry, Material, Weld, Probe, Connector, WedgeUT, DualProbe, Transducer, TransducerPA, BasicProperties, Wedge, BasicProperties, BeamSetUT, Formation, FormationLinear, FormationSectorial, FormationCompound, BeamSetPA, AngleRange, Routings, RoutingPulserReceiver, RoutingElementPulserReceiver, PatchSetup, Patch, Axis.
