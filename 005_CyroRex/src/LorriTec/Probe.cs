@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using The = LorriTec;
-using TheO =  CyroRex;
 using System.ComponentModel;
 //3.3.9	ScanPlan
 //Elements of the data model: CALVETOSetup, Signature, Specimen, Geometry, Material, Weld, Probe, Connector, WedgeUT, DualProbe, Transducer, TransducerPA, BasicProperties, Wedge, BasicProperties, BeamSetUT, Formation, FormationLinear, FormationSectorial, FormationCompound, BeamSetPA, AngleRange, Routings, RoutingPulserReceiver, RoutingElementPulserReceiver, PatchSetup, Patch, Axis.
@@ -19,19 +17,19 @@ namespace LorriTec
 
         private string _name;
 
-        private TheO.Transducer _transducer;
+        private CyroRex.Transducer _transducer;
 
-        private TheO.Wedge _wedge;
+        private CyroRex.Wedge _wedge;
 
         private bool _immerged;
 
-        private TheO.Orientation _orientation;
+        private CyroRex.Orientation _orientation;
 
-        private TheO.Transformation2D _transformation;
+        private CyroRex.Transformation2D _transformation;
 
-        private TheO.Connector _pulser;
+        private CyroRex.Connector _pulser;
 
-        private TheO.Connector _receiver;
+        private CyroRex.Connector _receiver;
 
         public string Name
         {
@@ -45,7 +43,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Transducer Transducer
+        public CyroRex.Transducer Transducer
         {
             get
             {
@@ -57,7 +55,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Wedge Wedge
+        public CyroRex.Wedge Wedge
         {
             get
             {
@@ -81,7 +79,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Orientation Orientation
+        public CyroRex.Orientation Orientation
         {
             get
             {
@@ -93,7 +91,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Transformation2D Transformation
+        public CyroRex.Transformation2D Transformation
         {
             get
             {
@@ -105,7 +103,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Connector Pulser
+        public CyroRex.Connector Pulser
         {
             get
             {
@@ -117,7 +115,7 @@ namespace LorriTec
             }
         }
 
-        public TheO.Connector Receiver
+        public CyroRex.Connector Receiver
         {
             get
             {
@@ -131,10 +129,10 @@ namespace LorriTec
 
         public Probe()
         {
-            this._receiver = new TheO.Connector();
-            this._pulser = new TheO.Connector();
+            this._receiver = new CyroRex.Connector();
+            this._pulser = new CyroRex.Connector();
             this._immerged = false;
-            this._orientation = TheO.Orientation.Item0;
+            this._orientation = CyroRex.Orientation.Item0;
         }
     }
 
