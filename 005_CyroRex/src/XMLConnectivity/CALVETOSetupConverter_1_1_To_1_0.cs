@@ -100,7 +100,7 @@ namespace XMLConnectivity
                 oldProbe.SeparationSpecified = probe.Separation.HasValue;
                 // 1.0 stores separation as a value plus a "specified" flag; an absent 1.1
                 // separation is written as 0.0 with the flag cleared.
-                oldProbe.Separation = oldProbe.SeparationSpecified ? (double) probe.Separation.Value : 0.0;
+                oldProbe.Separation = oldProbe.SeparationSpecified ? probe.Separation.Value : 0.0;
                 oldProbe.Pulser = probe.Pulser;
                 oldProbe.Receiver = probe.Receiver;
                 oldProbe.Wedge = probe.Wedge;

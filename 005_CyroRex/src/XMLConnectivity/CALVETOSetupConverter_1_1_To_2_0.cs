@@ -182,7 +182,7 @@ namespace XMLConnectivity
                         configurationTOFD.Probe = utBeam.Probe;
                         // TOFD separation comes from the probe reference; when it is missing it is
                         // written as 0.0.
-                        configurationTOFD.Separation = utBeam.ProbeReference.Separation.HasValue ? (double)utBeam.ProbeReference.Separation.Value : 0.0;
+                        configurationTOFD.Separation = utBeam.ProbeReference.Separation.HasValue ? utBeam.ProbeReference.Separation.Value : 0.0;
                         configuration = configurationTOFD;
                     }
                     else // Pulse echo
