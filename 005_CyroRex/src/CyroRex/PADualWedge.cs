@@ -25,9 +25,7 @@ namespace CyroRex {
 		[XmlIgnore]
 		public double Separation{ 
 			get{  
-				var offsetSecondary =  Offsets.Secondary;
-				var toalWidth = Width;
-				return toalWidth - offsetSecondary * 2;
+				return Width - Offsets.Secondary * 2;
 			}
 		}
 

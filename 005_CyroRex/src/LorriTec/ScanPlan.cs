@@ -138,8 +138,7 @@ namespace LorriTec
         {
             get
             {
-                List<string> series = new List<string>();
-                return series;
+                return new List<string>();
             }
         }
 
@@ -148,8 +147,7 @@ namespace LorriTec
         {
             get
             {
-                List<string> series = new List<string>();
-                return series;
+                return new List<string>();
             }
         }
 

@@ -34,8 +34,7 @@ namespace XMLConnectivity
             }
             else if (xmlns == NamespaceSetup_1_1)
             {
-                var setup = XMLFile<CALVETOSetup_1_1.Setup>.Read(file, false, false, xmlns);
-                return setup;
+                return XMLFile<CALVETOSetup_1_1.Setup>.Read(file, false, false, xmlns);
             }
             else if (xmlns == NamespaceSetup_2_0)
             {
@@ -58,19 +57,16 @@ namespace XMLConnectivity
                 // 1.0 has no direct path to 2.0, so it goes through 1.1 first.
                 var setup_1_0 = XMLFile<CyroRex.Setup>.Read(file, false, false, xmlns);
                 var setup_1_1 = CALVETOSetupConverter_1_0_To_1_1.Convert(setup_1_0);
-                var setup_2_0 = CALVETOSetupConverter_1_1_To_2_0.Convert(setup_1_1);
-                return setup_2_0;
+                return CALVETOSetupConverter_1_1_To_2_0.Convert(setup_1_1);
             }
             else if (xmlns == NamespaceSetup_1_1)
             {
                 var setup_1_1 = XMLFile<CALVETOSetup_1_1.Setup>.Read(file, false, false, xmlns);
-                var setup_2_0 = CALVETOSetupConverter_1_1_To_2_0.Convert(setup_1_1);
-                return setup_2_0;
+                return CALVETOSetupConverter_1_1_To_2_0.Convert(setup_1_1);
             }
             else if (xmlns == NamespaceSetup_2_0)
             {
-                var setup = XMLFile<LorriTec.ScanPlan>.Read(file, false, false, xmlns);
-                return setup;
+                return XMLFile<LorriTec.ScanPlan>.Read(file, false, false, xmlns);
             }
             else
             {
