@@ -17,9 +17,9 @@ namespace XMLConnectivity
         /// The namespaces come from each root type's XmlRoot attribute, so version detection
         /// follows the serializer classes.
         /// </summary>
-        public static readonly string NamespaceSetup_1_0 = typeof(CyroRex.Setup).GetCustomAttribute<XmlRootAttribute>().Namespace.ToString();
-        public static readonly string NamespaceSetup_1_1 = typeof(CALVETOSetup_1_1.Setup).GetCustomAttribute<XmlRootAttribute>().Namespace.ToString();
-        public static readonly string NamespaceSetup_2_0 = typeof(LorriTec.ScanPlan).GetCustomAttribute<XmlRootAttribute>().Namespace.ToString();
+        public static readonly string NamespaceSetup_1_0 = typeof(CyroRex.Setup).GetCustomAttribute<XmlRootAttribute>().Namespace;
+        public static readonly string NamespaceSetup_1_1 = typeof(CALVETOSetup_1_1.Setup).GetCustomAttribute<XmlRootAttribute>().Namespace;
+        public static readonly string NamespaceSetup_2_0 = typeof(LorriTec.ScanPlan).GetCustomAttribute<XmlRootAttribute>().Namespace;
 
         public static CALVETOSetup_1_1.Setup Import_1_1(string file)
         {
