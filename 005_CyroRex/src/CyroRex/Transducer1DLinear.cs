@@ -92,7 +92,7 @@ namespace CyroRex {
 		{
 			var res = true;
 			var rad_roof = wedge.Roof * Math.PI / 180;
-		    var sizeAxisWidth = ElementWidth * Math.Cos(rad_roof) / 2; ;
+		    var sizeAxisWidth = ElementWidth * Math.Cos(rad_roof) / 2;
 		    var offsetWidth = wedge.Offsets.Secondary;
             var testValueWidth = offsetWidth + sizeAxisWidth;
             if (testValueWidth < 0 || testValueWidth > wedge.Width)
