@@ -57,9 +57,9 @@ namespace XMLConnectivity
 
                     if (transducer is CyroRex.Transducer2DMatrix)
                     {
-                        var newTransducerMatrix = transducer as CyroRex.Transducer2DMatrix;
-                        newTransducer.ElementGapOnSecondaryAxis = newTransducerMatrix.SecondaryAxis.ElementGap;
-                        elementCountOnSecondaryAxis = newTransducerMatrix.SecondaryAxis.ElementCount;
+                        var oldMatrixTransducer = transducer as CyroRex.Transducer2DMatrix;
+                        newTransducer.ElementGapOnSecondaryAxis = oldMatrixTransducer.SecondaryAxis.ElementGap;
+                        elementCountOnSecondaryAxis = oldMatrixTransducer.SecondaryAxis.ElementCount;
                     }
                     else // PA probe
                     {
