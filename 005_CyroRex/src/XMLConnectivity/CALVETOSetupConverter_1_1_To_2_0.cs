@@ -70,25 +70,25 @@ namespace XMLConnectivity
         /// ConvertSpecimen throws for any geometry other than plate, pipe or bar, so an unknown
         /// geometry stops the whole import.
         /// </summary>
-        private static LorriTec.Specimen ConvertSpecimen(CyroRex.Specimen setup)
+        private static LorriTec.Specimen ConvertSpecimen(CyroRex.Specimen specimen)
         {
             var result = new LorriTec.Specimen();
 
-            result.Material = setup.Material;
-            result.Weld = setup.Weld;
+            result.Material = specimen.Material;
+            result.Weld = specimen.Weld;
             
-            if (setup.Geometry is CyroRex.PlateGeometry)
+            if (specimen.Geometry is CyroRex.PlateGeometry)
             {
-                var plateGeometry = setup.Geometry as CyroRex.PlateGeometry;
+                var plateGeometry = specimen.Geometry as CyroRex.PlateGeometry;
                 var geometry = new LorriTec.PlateGeometry();
                 geometry.Length = plateGeometry.Length;
                 geometry.Width = plateGeometry.Width;
                 geometry.Thickness = plateGeometry.Thickness;
                 result.Geometry = geometry;
             }
-            else if (setup.Geometry is CyroRex.PipeGeometry)
+            else if (specimen.Geometry is CyroRex.PipeGeometry)
             {
-                var pipeGeometry = setup.Geometry as CyroRex.PipeGeometry;
+                var pipeGeometry = specimen.Geometry as CyroRex.PipeGeometry;
                 var geometry = new LorriTec.PipeGeometry();
                 geometry.Length = pipeGeometry.Length;
                 geometry.Diameter = pipeGeometry.ExternalDiameter;
@@ -97,16 +97,16 @@ namespace XMLConnectivity
 
                 // A 1.0 specimen turned by exactly 90 degrees swaps the pipe axes to Index/Scan;
                 // the 2.0 to 1.1 converter maps "Scan" back to 90.
-                if (setup.Transformation.Angle == 90.0)
+                if (specimen.Transformation.Angle == 90.0)
                 {
                     geometry.XAxisName = "Index";
                     geometry.YAxisName = "Scan";
                 }
                 result.Geometry = geometry;
             }
-            else if (setup.Geometry is CyroRex.BarGeometry)
+            else if (specimen.Geometry is CyroRex.BarGeometry)
             {
-                var barGeometry = setup.Geometry as CyroRex.BarGeometry;
+                var barGeometry = specimen.Geometry as CyroRex.BarGeometry;
                 var geometry = new LorriTec.BarGeometry();
                 geometry.Length = barGeometry.Length;
                 geometry.Diameter = barGeometry.Diameter;

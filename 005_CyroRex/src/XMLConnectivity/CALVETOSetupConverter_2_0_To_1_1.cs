@@ -30,29 +30,29 @@ namespace XMLConnectivity
             return result;
         }
 
-        private static CyroRex.Specimen ConvertSpecimen(LorriTec.Specimen setup)
+        private static CyroRex.Specimen ConvertSpecimen(LorriTec.Specimen specimen)
         {
             var result = new CyroRex.Specimen();
 
-            result.Material = setup.Material;
-            result.Weld = setup.Weld;
+            result.Material = specimen.Material;
+            result.Weld = specimen.Weld;
             // The 1.1 specimen always gets a new 2D Cartesian frame; only a pipe whose Y axis is
             // "Scan" gets a 90 degree angle.
             result.CoordinatesSystem = new CyroRex.CoordinatesSystem2DCartesian();
             result.Transformation = new CyroRex.Transformation2DCartesian();
             
-            if (setup.Geometry is LorriTec.PlateGeometry)
+            if (specimen.Geometry is LorriTec.PlateGeometry)
             {
-                var geometryNew = setup.Geometry as LorriTec.PlateGeometry;
+                var geometryNew = specimen.Geometry as LorriTec.PlateGeometry;
                 var geometry = new CyroRex.PlateGeometry();
                 geometry.Length = geometryNew.Length;
                 geometry.Width = geometryNew.Width;
                 geometry.Thickness = geometryNew.Thickness;
                 result.Geometry = geometry;
             }
-            else if (setup.Geometry is LorriTec.PipeGeometry)
+            else if (specimen.Geometry is LorriTec.PipeGeometry)
             {
-                var pipeGeometryNew = setup.Geometry as LorriTec.PipeGeometry;
+                var pipeGeometryNew = specimen.Geometry as LorriTec.PipeGeometry;
                 var geometry = new CyroRex.PipeGeometry();
                 geometry.Length = pipeGeometryNew.Length;
                 geometry.ExternalDiameter = pipeGeometryNew.Diameter;
@@ -67,9 +67,9 @@ namespace XMLConnectivity
                 }
                 result.Geometry = geometry;
             }
-            else if (setup.Geometry is LorriTec.BarGeometry)
+            else if (specimen.Geometry is LorriTec.BarGeometry)
             {
-                var barGeometryNew = setup.Geometry as LorriTec.BarGeometry;
+                var barGeometryNew = specimen.Geometry as LorriTec.BarGeometry;
                 var geometry = new CyroRex.BarGeometry();
                 geometry.Length = barGeometryNew.Length;
                 geometry.Diameter = barGeometryNew.Diameter;
