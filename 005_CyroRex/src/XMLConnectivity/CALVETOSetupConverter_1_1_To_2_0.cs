@@ -138,7 +138,7 @@ namespace XMLConnectivity
                 CyroRex.Wedge wedge = setup.FindWedge(pr.Wedge);
                 // A wedge in the "Contact" serie becomes an empty 2.0 contact wedge, so its other
                 // 1.0 properties are not carried over.
-                if (wedge.Serie == "Contact")
+                if (wedge.Serie == ProbeSeries.CONTACT_SERIE_NAME)
                 {
                     wedge = new LorriTec.ContactWedge();
                 }
