@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -64,5 +64,7 @@ public class IEncoderCollection : IDisposable {
     if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
+
+}
 
 }

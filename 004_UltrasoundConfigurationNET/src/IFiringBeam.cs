@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -60,5 +60,7 @@ public class IFiringBeam : IDisposable {
     UltrasoundConfigurationSWIGPINVOKE.IFiringBeam_SetFiringOrder(swigCPtr, firingOrder);
     if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
+
+}
 
 }

@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -91,5 +91,7 @@ public class IFiringBeamSet : IDisposable {
     if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
+
+}
 
 }

@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -120,5 +120,7 @@ public class IFiringBeamSetCollection : IDisposable {
     if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
+
+}
 
 }

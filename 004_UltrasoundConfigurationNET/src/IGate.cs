@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -214,6 +214,8 @@ public class SynchroConfig : IDisposable {
     Absolute,
     RelativeGate
   }
+}
+
 }
 
 }

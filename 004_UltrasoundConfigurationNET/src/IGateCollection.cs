@@ -1,4 +1,4 @@
-namespace UltrasoundConfiguration.NET;
+namespace UltrasoundConfiguration.NET {
 
 using System;
 using System.Runtime.InteropServices;
@@ -71,5 +71,7 @@ public class IGateCollection : IDisposable {
     UltrasoundConfigurationSWIGPINVOKE.IGateCollection_Remove(swigCPtr);
     if (UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Pending) throw UltrasoundConfigurationSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
+
+}
 
 }
