@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Managed handle over a native beam formation collection; Dispose releases the native object only
 /// when this wrapper owns it.
 /// </summary>
-public class IBeamFormationCollection : global::System.IDisposable {
+public class IBeamFormationCollection : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Managed handle over a native beam set, either conventional or phased array, as reported by
 /// GetBeamSetType.
 /// </summary>
-public class IBeamSet : global::System.IDisposable {
+public class IBeamSet : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Creates beam sets, beam formations and collections; every non-null result owns its native object
 /// and must be disposed by the caller.
 /// </summary>
-public class IBeamSetFactory : global::System.IDisposable {
+public class IBeamSetFactory : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Read-only wrapper over a native connector's name, pin count and aperture limit.
 /// </summary>
-public class IConnector : global::System.IDisposable {
+public class IConnector : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Indexed view over native connectors; valid indexes run from zero to GetCount minus one.
 /// </summary>
-public class IConnectorCollection : global::System.IDisposable {
+public class IConnectorCollection : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

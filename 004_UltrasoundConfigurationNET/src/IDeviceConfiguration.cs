@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Per-device settings keyed by device ID, platform and model, giving access to the ultrasound and
 /// GPIO configuration.
 /// </summary>
-public class IDeviceConfiguration : global::System.IDisposable {
+public class IDeviceConfiguration : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Collection of device configurations; Add creates a new entry natively and returns a wrapper for
 /// it.
 /// </summary>
-public class IDeviceConfigurationCollection : global::System.IDisposable {
+public class IDeviceConfigurationCollection : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Identity of a detected device: network address, serial number, platform and model.
 /// </summary>
-public class IDeviceInfo : global::System.IDisposable {
+public class IDeviceInfo : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Read-only view of a digital band-pass filter: its type, its cut-off frequencies and its
 /// characteristic.
 /// </summary>
-public class IDigitalBandPassFilter : global::System.IDisposable {
+public class IDigitalBandPassFilter : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
 
