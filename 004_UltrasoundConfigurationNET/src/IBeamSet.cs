@@ -46,8 +46,8 @@ public class IBeamSet : IDisposable {
   /// </summary>
   public enum Type {
     Conventional,
-    PhasedArray,
-  };
+    PhasedArray
+  }
 
   public virtual uint GetBeamCount() {
     uint ret = UltrasoundConfigurationSWIGPINVOKE.IBeamSet_GetBeamCount(swigCPtr);

@@ -43,8 +43,8 @@ public class IDeviceInfo : IDisposable {
   public enum Platform {
     FocusPx,
     FocusPxETO0366,
-    Generic = 0xFFFF,
-  };
+    Generic = 0xFFFF
+  }
 
   /// <summary>
   /// Unknown is zero, so an unset native value maps to it.
@@ -54,8 +54,8 @@ public class IDeviceInfo : IDisposable {
     UT4,
     PA16x64,
     PA16x128,
-    PA32x128,
-  };
+    PA32x128
+  }
 
   public virtual string GetAddressIPv4() {
     // These strings are converted by the P/Invoke layer, unlike GetName elsewhere, which decodes a

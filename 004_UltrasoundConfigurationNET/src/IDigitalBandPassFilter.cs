@@ -44,13 +44,13 @@ public class IDigitalBandPassFilter : IDisposable {
     None,
     LowPass,
     HighPass,
-    BandPass,
-  };
+    BandPass
+  }
 
   public enum Characteristic {
     None,
-    TimeOfFlightDiffraction,
-  };
+    TimeOfFlightDiffraction
+  }
 
   public virtual IDigitalBandPassFilter.Type GetFilterType() {
     IDigitalBandPassFilter.Type ret = (IDigitalBandPassFilter.Type)UltrasoundConfigurationSWIGPINVOKE.IDigitalBandPassFilter_GetFilterType(swigCPtr);
