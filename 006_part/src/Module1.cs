@@ -9,10 +9,10 @@ internal partial class Module1 {
     /// <summary>
     /// fonction utilitaire pour le destructeur Minoza::Ultrasound::TrueDepthFocusing
     /// </summary>
-    internal unsafe static void* DeleteTrueDepthFocusing(TrueDepthFocusing* s, uint A_0) {
+    internal unsafe static void* DeleteTrueDepthFocusing(TrueDepthFocusing* s, uint flags) {
         DisposeTrueDepthFocusing(s);
-        if ((A_0 & 1) != 0) {
-            // Bit 0 of A_0 selects the deleting form. Without it the object is only disposed in
+        if ((flags & 1) != 0) {
+            // Bit 0 of flags selects the deleting form. Without it the object is only disposed in
             // place and its memory stays with the caller. 16 is the byte size handed to the sized
             // delete, so it must match the native TrueDepthFocusing layout.
             delete((void*)s, 16UL);
@@ -25,9 +25,9 @@ internal partial class Module1 {
     /// <summary>
     /// fonction utilitaire pour le destructeur Minoza::Ultrasound::FormationLinear
     /// </summary>
-    internal unsafe static void* DeleteFormationLinear(FormationLinear* s, uint A_0) {
+    internal unsafe static void* DeleteFormationLinear(FormationLinear* s, uint flags) {
         DisposeFormationLinear(s);
-        if ((A_0 & 1) != 0) {
+        if ((flags & 1) != 0) {
             // 32 bytes is the native FormationLinear size passed to the sized delete. It has to
             // change together with the native type.
             delete((void*)s, 32UL);
@@ -38,9 +38,9 @@ internal partial class Module1 {
     /// <summary>
     /// fonction utilitaire pour le destructeur Minoza::Ultrasound::PADualWedge
     /// </summary>
-    internal unsafe static void* DeletePADualWedge(PADualWedge* s, uint A_0) {
+    internal unsafe static void* DeletePADualWedge(PADualWedge* s, uint flags) {
         DisposePADualWedge(s);
-        if ((A_0 & 1) != 0) {
+        if ((flags & 1) != 0) {
             // 280 bytes is the native PADualWedge size passed to the sized delete.
             delete((void*)s, 280UL);
         }
@@ -50,9 +50,9 @@ internal partial class Module1 {
     /// <summary>
     /// fonction utilitaire pour le destructeur Minoza::Ultrasound::ContactWedge
     /// </summary>
-    internal unsafe static void* DeleteContactWedge(ContactWedge* s, uint A_0) {
+    internal unsafe static void* DeleteContactWedge(ContactWedge* s, uint flags) {
         DisposeContactWedge(s);
-        if ((A_0 & 1) != 0) {
+        if ((flags & 1) != 0) {
             // 240 bytes is the native ContactWedge size passed to the sized delete.
             delete((void*)s, 240UL);
         }
@@ -62,9 +62,9 @@ internal partial class Module1 {
     /// <summary>
     /// fonction utilitaire pour le destructeur Minoza::Ultrasound::TransducerPA
     /// </summary>
-    internal unsafe static void* DeleteTransducerPA(TransducerPA* s, uint A_0) {
+    internal unsafe static void* DeleteTransducerPA(TransducerPA* s, uint flags) {
         DisposeTransducerPA(s);
-        if ((A_0 & 1) != 0) {
+        if ((flags & 1) != 0) {
             // 160 bytes is the native TransducerPA size passed to the sized delete.
             delete((void*)s, 160UL);
         }
@@ -640,20 +640,20 @@ internal partial class Module1 {
     }
 
     [SpecialName]
-    internal unsafe static fz* AssignFz(fz* s, fz* A_0) {
-        gac((gc*)s, (gc*)A_0);
+    internal unsafe static fz* AssignFz(fz* s, fz* other) {
+        gac((gc*)s, (gc*)other);
         return s;
     }
 
     [SpecialName]
-    internal unsafe static ga* AssignGa(ga* s, ga* A_0) {
-        htl((_Iterator_base12*)s, (_Iterator_base12*)A_0);
+    internal unsafe static ga* AssignGa(ga* s, ga* other) {
+        htl((_Iterator_base12*)s, (_Iterator_base12*)other);
         return s;
     }
 
     [SpecialName]
-    internal unsafe static gb* AssignGb(gb* s, gb* A_0) {
-        htl((_Iterator_base12*)s, (_Iterator_base12*)A_0);
+    internal unsafe static gb* AssignGb(gb* s, gb* other) {
+        htl((_Iterator_base12*)s, (_Iterator_base12*)other);
         return s;
     }
 
@@ -662,8 +662,8 @@ internal partial class Module1 {
     }
 
     [SpecialName]
-    internal unsafe static gd* AssignGd(gd* s, gd* A_0) {
-        htl((_Iterator_base12*)s, (_Iterator_base12*)A_0);
+    internal unsafe static gd* AssignGd(gd* s, gd* other) {
+        htl((_Iterator_base12*)s, (_Iterator_base12*)other);
         return s;
     }
 
