@@ -235,8 +235,7 @@ internal partial class Module1 {
     /// here.
     /// </summary>
     internal unsafe static ToCppConverter* GetMovedToCppConverter(Block8Bytes33* s) {
-        ToCppConverter* result_2 = MoveToCppConverterPointer(GetToCppConverter(s));
-        return result_2;
+        return MoveToCppConverterPointer(GetToCppConverter(s));
     }
 
     /// <summary>
@@ -255,16 +254,13 @@ internal partial class Module1 {
     /// later FreeBuffer on this holder then receives null instead of the same address.
     /// </summary>
     internal unsafe static sbyte* ReleaseBuffer(msclr.interop.details.er* s) {
-        sbyte* result_0;
         sbyte* x = *((sbyte**)s);
         *((sbyte**)s) = null;
-        result_0 = x;
-        return result_0;
+        return x;
     }
 
     internal unsafe static sbyte* GetBuffer(msclr.interop.details.er* s) {
-        sbyte* result_1 = *((sbyte**)s);
-        return result_1;
+        return *((sbyte**)s);
     }
 
     internal unsafe static void FreeBuffer(msclr.interop.details.er* s) {
@@ -276,8 +272,7 @@ internal partial class Module1 {
     /// empty holder, or after ReleaseBuffer or FreeBuffer.
     /// </summary>
     internal unsafe static msclr.interop.details.er* AllocateBuffer(msclr.interop.details.er* s, ulong _size) {
-        sbyte* _addr_0 = (sbyte*)AllocateNative(_size);
-        *((sbyte**)s) = _addr_0;
+        *((sbyte**)s) = (sbyte*)AllocateNative(_size);
         return s;
     }
 
@@ -311,8 +306,7 @@ internal partial class Module1 {
     }
 
     internal unsafe static Geometry* GetGeometry(Block8Bytes30* s) {
-        Geometry* result_3 = *GetGeometryAddress((gv*)s);
-        return result_3;
+        return *GetGeometryAddress((gv*)s);
     }
 
     internal unsafe static void DestroyGeometryPointer(Block8Bytes30* s) {
@@ -385,13 +379,11 @@ internal partial class Module1 {
     }
 
     internal unsafe static Wedge* GetStoredWedge(Block8Bytes57* s) {
-        Wedge* result_4 = *GetWedgeAddress((jh*)s);
-        return result_4;
+        return *GetWedgeAddress((jh*)s);
     }
 
     internal unsafe static Wedge* GetWedge(Block8Bytes57* s) {
-        Wedge* result_5 = GetStoredWedge(s);
-        return result_5;
+        return GetStoredWedge(s);
     }
 
     internal unsafe static void DestroyWedgePointer(Block8Bytes57* s) {
@@ -419,13 +411,11 @@ internal partial class Module1 {
     }
 
     internal unsafe static TransducerPA* GetStoredTransducerPA(Block8Bytes52* s) {
-        TransducerPA* result_6 = *GetTransducerPAAddress((hx*)s);
-        return result_6;
+        return *GetTransducerPAAddress((hx*)s);
     }
 
     internal unsafe static TransducerPA* GetTransducerPA(Block8Bytes52* s) {
-        TransducerPA* result_7 = GetStoredTransducerPA(s);
-        return result_7;
+        return GetStoredTransducerPA(s);
     }
 
     internal unsafe static void DestroyTransducerPAPointer(Block8Bytes52* s) {
@@ -436,13 +426,11 @@ internal partial class Module1 {
     }
 
     internal unsafe static Transducer* GetStoredTransducer(Block8Bytes51* s) {
-        Transducer* result_8 = *GetTransducerAddress((ji*)s);
-        return result_8;
+        return *GetTransducerAddress((ji*)s);
     }
 
     internal unsafe static Transducer* GetTransducer(Block8Bytes51* s) {
-        Transducer* result_9 = GetStoredTransducer(s);
-        return result_9;
+        return GetStoredTransducer(s);
     }
 
     internal unsafe static void DestroyTransducerPointer(Block8Bytes51* s) {
@@ -470,8 +458,7 @@ internal partial class Module1 {
     }
 
     internal unsafe static PADualWedge* GetPADualWedge(Block8Bytes48* s) {
-        PADualWedge* result_10 = gdz(s);
-        return result_10;
+        return gdz(s);
     }
 
     internal unsafe static void DestroyPADualWedgePointer(Block8Bytes48* s) {
@@ -496,23 +483,19 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasFormation(Block8Bytes43* s) {
         // True exactly when the holder stores a non-null Formation.
-        bool result_11 = (GetStoredFormation(s)) != null;
-        return result_11;
+        return GetStoredFormation(s) != null;
     }
 
     internal unsafe static Formation* GetStoredFormation(Block8Bytes43* s) {
-        Formation* result_12 = *GetFormationAddress((jf*)s);
-        return result_12;
+        return *GetFormationAddress((jf*)s);
     }
 
     internal unsafe static Formation* GetMovedFormation(Block8Bytes43* s) {
-        Formation* result_13 = MoveFormationPointer(GetFormation(s));
-        return result_13;
+        return MoveFormationPointer(GetFormation(s));
     }
 
     internal unsafe static Formation* GetFormation(Block8Bytes43* s) {
-        Formation* result_14 = GetStoredFormation(s);
-        return result_14;
+        return GetStoredFormation(s);
     }
 
     internal unsafe static void DestroyFormationPointer(Block8Bytes43* s) {
@@ -547,23 +530,19 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasFocusing(Block8Bytes42* s) {
         // True exactly when the holder stores a non-null Focusing.
-        bool result_15 = (GetStoredFocusing(s)) != null;
-        return result_15;
+        return GetStoredFocusing(s) != null;
     }
 
     internal unsafe static Focusing* GetStoredFocusing(Block8Bytes42* s) {
-        Focusing* result_16 = *GetFocusingAddress((jd*)s);
-        return result_16;
+        return *GetFocusingAddress((jd*)s);
     }
 
     internal unsafe static Focusing* GetMovedFocusing(Block8Bytes42* s) {
-        Focusing* result_17 = MoveFocusingPointer(GetFocusing(s));
-        return result_17;
+        return MoveFocusingPointer(GetFocusing(s));
     }
 
     internal unsafe static Focusing* GetFocusing(Block8Bytes42* s) {
-        Focusing* result_18 = GetStoredFocusing(s);
-        return result_18;
+        return GetStoredFocusing(s);
     }
 
     internal unsafe static void DestroyFocusingPointer(Block8Bytes42* s) {
@@ -668,33 +647,27 @@ internal partial class Module1 {
     }
 
     internal unsafe static Focusing* MoveFocusingPointer(Focusing* _Val) {
-        Focusing* result = ForwardFocusing(_Val);
-        return result;
+        return ForwardFocusing(_Val);
     }
 
     internal unsafe static Formation* MoveFormationPointer(Formation* _Val) {
-        Formation* result = ForwardFormation(_Val);
-        return result;
+        return ForwardFormation(_Val);
     }
 
     internal unsafe static ToCppConverter* MoveToCppConverterPointer(ToCppConverter* _Val) {
-        ToCppConverter* result = ForwardToCppConverter(_Val);
-        return result;
+        return ForwardToCppConverter(_Val);
     }
 
     internal unsafe static gj* GetToCppConverterDeleter(gi* s) {
-        gj* result_19 = gfz((kj*)s);
-        return result_19;
+        return gfz((kj*)s);
     }
 
     internal unsafe static ToCppConverter* GetStoredToCppConverter(Block8Bytes33* s) {
-        ToCppConverter* result_20 = *((ToCppConverter**)gga((gi*)s));
-        return result_20;
+        return *((ToCppConverter**)gga((gi*)s));
     }
 
     internal unsafe static ToCppConverter* GetToCppConverter(Block8Bytes33* s) {
-        ToCppConverter* result_21 = GetStoredToCppConverter(s);
-        return result_21;
+        return GetStoredToCppConverter(s);
     }
 
     /// <summary>
@@ -734,118 +707,95 @@ internal partial class Module1 {
     }
 
     internal unsafe static Geometry** GetGeometryAddress(gv* s) {
-        Geometry** _addr_21 = gic((lc*)s);
-        return _addr_21;
+        return gic((lc*)s);
     }
 
     internal unsafe static gw* GetGeometryDeleter(gv* s) {
-        gw* result_22 = gid((lc*)s);
-        return result_22;
+        return gid((lc*)s);
     }
 
     internal unsafe static gy* GetGxAllocator(gx* s) {
-        gy* result_23 = gie((jt*)s);
-        return result_23;
+        return gie((jt*)s);
     }
 
     internal unsafe static hp* GetConfigurationDeleter(ho* s) {
-        hp* result_24 = gim((li*)s);
-        return result_24;
+        return gim((li*)s);
     }
 
     internal unsafe static bn* GetProbeDeleter(hs* s) {
-        bn* result_25 = gio((lk*)s);
-        return result_25;
+        return gio((lk*)s);
     }
 
     internal unsafe static TransducerPA** GetTransducerPAAddress(hx* s) {
-        TransducerPA** _addr_26 = giq((ln*)s);
-        return _addr_26;
+        return giq((ln*)s);
     }
 
     internal unsafe static hy* GetTransducerPADeleter(hx* s) {
-        hy* result_27 = gir((ln*)s);
-        return result_27;
+        return gir((ln*)s);
     }
 
     internal unsafe static hz* GetIcPair(ic* s) {
-        hz* result_28 = gis((ju*)s);
-        return result_28;
+        return gis((ju*)s);
     }
 
     internal unsafe static hz* GetIcAllocator(ic* s) {
-        hz* result_1584 = kzc((ju*)s);
-        return result_1584;
+        return kzc((ju*)s);
     }
 
     internal unsafe static ig* GetContactWedgeDeleter(ie* s) {
-        ig* result_29 = gjc((lq*)s);
-        return result_29;
+        return gjc((lq*)s);
     }
 
     internal unsafe static ii* GetPADualWedgeDeleter(ih* s) {
-        ii* result_30 = gje((lr*)s);
-        return result_30;
+        return gje((lr*)s);
     }
 
     internal unsafe static il* GetIpPair(ip* s) {
-        il* result_31 = gjg((jv*)s);
-        return result_31;
+        return gjg((jv*)s);
     }
 
     internal unsafe static il* GetIpAllocator(ip* s) {
-        il* result_1585 = kzf((jv*)s);
-        return result_1585;
+        return kzf((jv*)s);
     }
 
     internal unsafe static iu* GetFormationLinearDeleter(it* s) {
-        iu* result_32 = gjq((lw*)s);
-        return result_32;
+        return gjq((lw*)s);
     }
 
     internal unsafe static jc* GetTrueDepthFocusingDeleter(jb* s) {
-        jc* result_33 = gjs((ma*)s);
-        return result_33;
+        return gjs((ma*)s);
     }
 
     internal unsafe static Focusing** GetFocusingAddress(jd* s) {
-        Focusing** _addr_34 = gju((mb*)s);
-        return _addr_34;
+        return gju((mb*)s);
     }
 
     internal unsafe static je* GetFocusingDeleter(jd* s) {
-        je* result_35 = gjv((mb*)s);
-        return result_35;
+        return gjv((mb*)s);
     }
 
     internal unsafe static Formation** GetFormationAddress(jf* s) {
-        Formation** _addr_36 = gjw((mc*)s);
-        return _addr_36;
+        return gjw((mc*)s);
     }
 
     internal unsafe static jg* GetFormationDeleter(jf* s) {
-        jg* result_37 = gjx((mc*)s);
-        return result_37;
+        return gjx((mc*)s);
     }
 
     internal unsafe static Wedge** GetWedgeAddress(jh* s) {
-        Wedge** _addr_38 = gjy((md*)s);
-        return _addr_38;
+        return gjy((md*)s);
     }
 
     internal unsafe static bm* GetWedgeDeleter(jh* s) {
-        bm* result_39 = gjz((md*)s);
-        return result_39;
+        return gjz((md*)s);
     }
 
     internal unsafe static Transducer** GetTransducerAddress(ji* s) {
-        Transducer** _addr_40 = gka((me*)s);
-        return _addr_40;
+        return gka((me*)s);
     }
 
     internal unsafe static bl* GetTransducerDeleter(ji* s) {
-        bl* result_41 = gkb((me*)s);
-        return result_41;
+        return gkb((me*)s);
     }
 
     /// <summary>
@@ -903,8 +853,7 @@ internal partial class Module1 {
         {
             w = 0;
         }
-        bool result_1586 = w != 0;
-        return result_1586;
+        return w != 0;
     }
 
     /// <summary>
@@ -916,10 +865,10 @@ internal partial class Module1 {
         *((long*)gcc((ip*)s)) = 0L;
         *((long*)gcb((ip*)s)) = 0L;
         *((long*)gca((ip*)s)) = 0L;
-        bool result_42;
+        bool result;
         if (_Capacity == 0UL)
         {
-            result_42 = false;
+            result = false;
         }
         else
         {
@@ -933,16 +882,15 @@ internal partial class Module1 {
                 *((long*)gcb((ip*)s)) = *((long*)gcc((ip*)s));
                 *((long*)gca((ip*)s)) = (*((long*)gcc((ip*)s)) + (long)_Capacity * 4L);
             }
-            result_42 = true;
+            result = true;
         }
-        return result_42;
+        return result;
     }
 
     internal unsafe static ulong SizeOfDy(Block32Bytes07* s) {
         // Size is the byte distance from first to last shifted right by 2, one step per 4-byte
         // element. For example, 12 bytes gives 3 elements.
-        ulong result_43 = (ulong)((*((long*)kxh((ip*)s)) - *((long*)kxi((ip*)s))) >> 2);
-        return result_43;
+        return (ulong)((*((long*)kxh((ip*)s)) - *((long*)kxi((ip*)s))) >> 2);
     }
 
     /// <summary>
@@ -973,13 +921,11 @@ internal partial class Module1 {
     }
 
     internal unsafe static long GetEigenColumns(Eigen.jj* s) {
-        long result_44 = gki();
-        return result_44;
+        return gki();
     }
 
     internal unsafe static long GetEigenRows(Eigen.jj* s) {
-        long result_45 = gkj();
-        return result_45;
+        return gkj();
     }
 
     /// <summary>
@@ -1034,8 +980,7 @@ internal partial class Module1 {
         {
             w = 0;
         }
-        bool result_1584 = w != 0;
-        return result_1584;
+        return w != 0;
     }
 
     /// <summary>
@@ -1103,7 +1048,6 @@ internal partial class Module1 {
         {
             w = 0;
         }
-        bool result_1585 = w != 0;
-        return result_1585;
+        return w != 0;
     }
 }
