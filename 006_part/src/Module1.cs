@@ -276,7 +276,7 @@ internal partial class Module1 {
         return s;
     }
 
-    internal unsafe static Block32Bytes07* ConstructDy(Block32Bytes07* s) {
+    internal unsafe static Block32Bytes07* ConstructMountingOrientationVector(Block32Bytes07* s) {
         gcf((ip*)s);
         return s;
     }
@@ -291,7 +291,7 @@ internal partial class Module1 {
         return s;
     }
 
-    internal unsafe static Block32Bytes06* ConstructDk(Block32Bytes06* s) {
+    internal unsafe static Block32Bytes06* ConstructWeldFillVector(Block32Bytes06* s) {
         gbh((gx*)s);
         return s;
     }
@@ -353,7 +353,7 @@ internal partial class Module1 {
         return s;
     }
 
-    internal unsafe static Block32Bytes05* ConstructDr(Block32Bytes05* s) {
+    internal unsafe static Block32Bytes05* ConstructElementVector(Block32Bytes05* s) {
         gbw((ic*)s);
         return s;
     }
@@ -804,7 +804,7 @@ internal partial class Module1 {
     /// their block is handed back, and the pointers are zeroed last so a second call finds nothing
     /// to free.
     /// </summary>
-    internal unsafe static void TidyDy(Block32Bytes07* s) {
+    internal unsafe static void TidyMountingOrientationVector(Block32Bytes07* s) {
         if ((*((long*)gcc((ip*)s))) != 0L)
         {
             gjm((ip*)s);
@@ -822,16 +822,16 @@ internal partial class Module1 {
     /// Storage grows only when the current capacity is below _Count. The free headroom is compared
     /// with _Count before size + _Count is formed.
     /// </summary>
-    internal unsafe static void ReserveDy(Block32Bytes07* s, ulong _Count) {
+    internal unsafe static void ReserveMountingOrientationVector(Block32Bytes07* s, ulong _Count) {
         if (gkh(s) < _Count)
         {
-            if (gkg(s) - SizeOfDy(s) < _Count)
+            if (gkg(s) - SizeOfMountingOrientationVector(s) < _Count)
             {
                 gkc(s);
             }
             // The new capacity is worked out from the current size plus _Count. For example, size
             // 6 and _Count 4 request room for 10.
-            gkd(s, gke(s, (SizeOfDy(s) + _Count)));
+            gkd(s, gke(s, (SizeOfMountingOrientationVector(s) + _Count)));
         }
     }
 
@@ -861,7 +861,7 @@ internal partial class Module1 {
     /// container and returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BuyDy(Block32Bytes07* s, ulong _Capacity) {
+    internal unsafe static bool BuyMountingOrientationVector(Block32Bytes07* s, ulong _Capacity) {
         *((long*)gcc((ip*)s)) = 0L;
         *((long*)gcb((ip*)s)) = 0L;
         *((long*)gca((ip*)s)) = 0L;
@@ -887,7 +887,7 @@ internal partial class Module1 {
         return result;
     }
 
-    internal unsafe static ulong SizeOfDy(Block32Bytes07* s) {
+    internal unsafe static ulong SizeOfMountingOrientationVector(Block32Bytes07* s) {
         // Size is the byte distance from first to last shifted right by 2, one step per 4-byte
         // element. For example, 12 bytes gives 3 elements.
         return (ulong)((*((long*)kxh((ip*)s)) - *((long*)kxi((ip*)s))) >> 2);
@@ -897,7 +897,7 @@ internal partial class Module1 {
     /// gjl runs before any pointer is copied. Clearing _Right afterwards means only this container
     /// owns the block, so destroying _Right cannot free it a second time.
     /// </summary>
-    internal unsafe static void MoveFromDy(Block32Bytes07* s, Block32Bytes07* _Right, av __unnamed001) {
+    internal unsafe static void MoveFromMountingOrientationVector(Block32Bytes07* s, Block32Bytes07* _Right, av __unnamed001) {
         gjl((ip*)s, (ip*)_Right);
         *((long*)gcc((ip*)s)) = *((long*)gcc((ip*)_Right));
         *((long*)gcb((ip*)s)) = *((long*)gcb((ip*)_Right));
@@ -929,9 +929,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// This is the same teardown order as TidyDy, but the element size is 16 bytes.
+    /// This is the same teardown order as TidyMountingOrientationVector, but the element size is
+    /// 16 bytes.
     /// </summary>
-    internal unsafe static void TidyDk(Block32Bytes06* s) {
+    internal unsafe static void TidyWeldFillVector(Block32Bytes06* s) {
         if ((*((long*)gbe((gx*)s))) != 0L)
         {
             gii((gx*)s);
@@ -948,7 +949,7 @@ internal partial class Module1 {
     /// Growth happens only when capacity is below _Count, and the headroom below the maximum size
     /// is checked before the sum is formed.
     /// </summary>
-    internal unsafe static void ReserveDk(Block32Bytes06* s, ulong _Count) {
+    internal unsafe static void ReserveWeldFillVector(Block32Bytes06* s, ulong _Count) {
         if (gks(s) < _Count)
         {
             if (gkq(s) - gkr(s) < _Count)
@@ -986,7 +987,7 @@ internal partial class Module1 {
     /// <summary>
     /// The source pointers are zeroed after copying, so the block has a single owner.
     /// </summary>
-    internal unsafe static void MoveFromDk(Block32Bytes06* s, Block32Bytes06* _Right, av __unnamed001) {
+    internal unsafe static void MoveFromWeldFillVector(Block32Bytes06* s, Block32Bytes06* _Right, av __unnamed001) {
         gih((gx*)s, (gx*)_Right);
         *((long*)gbe((gx*)s)) = *((long*)gbe((gx*)_Right));
         *((long*)gbd((gx*)s)) = *((long*)gbd((gx*)_Right));
@@ -997,10 +998,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// This is the same teardown order as TidyDy, with 16-byte elements. For example, 32 bytes of
-    /// storage is 2 elements.
+    /// This is the same teardown order as TidyMountingOrientationVector, with 16-byte elements.
+    /// For example, 32 bytes of storage is 2 elements.
     /// </summary>
-    internal unsafe static void TidyDr(Block32Bytes05* s) {
+    internal unsafe static void TidyElementVector(Block32Bytes05* s) {
         if ((*((long*)gbt((ic*)s))) != 0L)
         {
             giy((ic*)s);
@@ -1016,7 +1017,7 @@ internal partial class Module1 {
     /// Growth happens only when capacity is below _Count, and the headroom below the maximum size
     /// is checked before size + _Count is formed.
     /// </summary>
-    internal unsafe static void ReserveDr(Block32Bytes05* s, ulong _Count) {
+    internal unsafe static void ReserveElementVector(Block32Bytes05* s, ulong _Count) {
         if (gky(s) < _Count)
         {
             if (gkx(s) - gdo(s) < _Count)
