@@ -18,13 +18,12 @@ internal partial class Module1
 
 	internal static unsafe void* GetNullPointer(std._Ref_count_base* _Arg, type_info* _Dest)
 	{
-		void* result = null;
-		return result;
+		return null;
 	}
 
 	internal static unsafe void StoreCount(uint* _Counter, uint _Value)
 	{
-		*(int*)_Counter = (int)_Value;
+		*_Counter = _Value;
 	}
 
 	internal static unsafe sbyte* ForwardSByte(sbyte* _Arg)
@@ -185,12 +184,10 @@ internal partial class Module1
 
 	internal static unsafe ulong GetMaxSizeMinusOne(std.cw* _Arg)
 	{
-		std._Nil __unnamed000 = default(std._Nil);
-		ulong num = GetMaxSizeFromBase(CastToBaseFromNode((std.jn*)_Arg), __unnamed000);
+		ulong num = GetMaxSizeFromBase(CastToBaseFromNode((std.jn*)_Arg), default(std._Nil));
 		// Leaves room for the terminator; a limit of 0 or 1 still gives 1 so the result never
 		// drops to zero.
-		ulong num2 = (ulong)((num <= 1) ? 1 : ((long)num - 1L));
-		return num2;
+		return (num <= 1) ? 1 : num - 1;
 	}
 
 	internal static unsafe char* AllocateWideChars(std.mk* _Al, ulong _Count)
@@ -252,7 +249,7 @@ internal partial class Module1
 			hwi(_Arg, 0uL);
 		}
 		// True means the caller should go on to write _Newsize characters.
-		return ((0 < _Newsize) ? 1 : 0) != 0;
+		return 0 < _Newsize;
 	}
 
 	internal static unsafe std.aah* CastToProxyBase(std.aan* @this)
@@ -665,12 +662,10 @@ internal partial class Module1
 
 	internal static unsafe ulong GetNarrowCapacityMinusOne(std.fw* _Arg)
 	{
-		std._Nil __unnamed000 = default(std._Nil);
-		ulong num = GetNarrowMaxSizeFromAba(CastAbeToAba((std.abe*)_Arg), __unnamed000);
+		ulong num = GetNarrowMaxSizeFromAba(CastAbeToAba((std.abe*)_Arg), default(std._Nil));
 		// Same reserve for the terminator. The base here is ulong.MaxValue, so the result is
 		// ulong.MaxValue - 1.
-		ulong num2 = (ulong)((num <= 1) ? 1 : ((long)num - 1L));
-		return num2;
+		return (num <= 1) ? 1 : num - 1;
 	}
 
 	internal static unsafe sbyte* AllocateNarrowChars(std.aaz* @this, ulong _Count)
@@ -791,7 +786,7 @@ internal partial class Module1
 		{
 			hzo(_Arg, 0uL);
 		}
-		return ((0 < _Newsize) ? 1 : 0) != 0;
+		return 0 < _Newsize;
 	}
 
 	internal static unsafe sbyte* CopyNarrowChars(sbyte* _First1, sbyte* _First2, ulong _Count)
@@ -857,8 +852,7 @@ internal partial class Module1
 	{
 		// Null is returned only when _Nt is set and ifl reports true for the string; otherwise a
 		// managed copy is built from ifm.
-		string result = ((!_Nt || !ifl(_Arg)) ? new string(ifm(_Arg)) : null);
-		return result;
+		return (!_Nt || !ifl(_Arg)) ? new string(ifm(_Arg)) : null;
 	}
 
 	internal static unsafe LorriTec.ConfigurationPA CreateConfigurationPA(ConfigurationPAFty* _Self)
