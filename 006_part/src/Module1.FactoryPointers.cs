@@ -132,14 +132,12 @@ internal partial class Module1 {
     /// complaint.
     /// </summary>
     internal static unsafe Minoza.CSGraphBldr.DualProbeFty* ReleaseDualProbe(std.Block8Bytes02* s) {
-        { Minoza.CSGraphBldr.DualProbeFty* t; 
-            // Reads the owned pointer first, then clears its slot, so the caller becomes the only
-            // holder. Swapping these two steps would return null. The slot is cleared as a 64-bit
-            // integer, so this relies on pointers being 8 bytes wide. In a 32-bit process the
-            // write would also zero the 4 bytes after the pointer.
-            Minoza.CSGraphBldr.DualProbeFty* u = ReadDualProbeFty(s); (*(long*)PointerSlotOfDualProbe((std.DualProbeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Reads the owned pointer first, then clears its slot, so the caller becomes the only
+        // holder. Swapping these two steps would return null. The slot is cleared as a 64-bit
+        // integer, so this relies on pointers being 8 bytes wide. In a 32-bit process the
+        // write would also zero the 4 bytes after the pointer.
+        Minoza.CSGraphBldr.DualProbeFty* u = ReadDualProbeFty(s); (*(long*)PointerSlotOfDualProbe((std.DualProbeFtyPair*)s)) = 0L;
+        return u;
     }
     /// <summary>
     /// Hands a raw pointer to the block. What happens to any pointer already stored there is
@@ -149,194 +147,154 @@ internal partial class Module1 {
         ResetDualProbePointer((std.DualProbeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSGraphBldr.ProbeFty* ReleaseProbe(std.Block8Bytes03* s) {
-        { Minoza.CSGraphBldr.ProbeFty* t; 
-            // The slot is read before it is zeroed, for the same reason as in the dual-probe case.
-            // The write is 8 bytes wide.
-            Minoza.CSGraphBldr.ProbeFty* u = ReadProbeFty(s); (*(long*)PointerSlotOfProbe((std.ProbeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // The slot is read before it is zeroed, for the same reason as in the dual-probe case.
+        // The write is 8 bytes wide.
+        Minoza.CSGraphBldr.ProbeFty* u = ReadProbeFty(s); (*(long*)PointerSlotOfProbe((std.ProbeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes03* StoreProbe(std.Block8Bytes03* s, Minoza.CSGraphBldr.ProbeFty* _Ptr) {
         ResetProbePointer((std.ProbeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRectangularFty* ReleaseTransducerUtRectangular(std.Block8Bytes05* s) {
-        { Minoza.CSGraphBldr.TransducerUtRectangularFty* t; 
-            // Capture the pointer, then null the slot, so the block no longer owns the record.
-            Minoza.CSGraphBldr.TransducerUtRectangularFty* u = ReadRectangularTransducerFty(s); (*(long*)PointerSlotOfTransducerUtRectangular((std.TransducerUtRectangularFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot, so the block no longer owns the record.
+        Minoza.CSGraphBldr.TransducerUtRectangularFty* u = ReadRectangularTransducerFty(s); (*(long*)PointerSlotOfTransducerUtRectangular((std.TransducerUtRectangularFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes05* StoreTransducerUtRectangular(std.Block8Bytes05* s, Minoza.CSGraphBldr.TransducerUtRectangularFty* _Ptr) {
         ResetTransducerUtRectangularPointer((std.TransducerUtRectangularFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRoundFty* ReleaseTransducerUtRound(std.Block8Bytes06* s) {
-        { Minoza.CSGraphBldr.TransducerUtRoundFty* t; 
-            Minoza.CSGraphBldr.TransducerUtRoundFty* u = ReadRoundTransducerFty(s); (*(long*)PointerSlotOfTransducerUtRound((std.TransducerUtRoundFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSGraphBldr.TransducerUtRoundFty* u = ReadRoundTransducerFty(s); (*(long*)PointerSlotOfTransducerUtRound((std.TransducerUtRoundFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes06* StoreTransducerUtRound(std.Block8Bytes06* s, Minoza.CSGraphBldr.TransducerUtRoundFty* _Ptr) {
         ResetTransducerUtRoundPointer((std.TransducerUtRoundFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSGraphBldr.TransducerPAFty* ReleaseTransducerPa(std.Block8Bytes04* s) {
-        { Minoza.CSGraphBldr.TransducerPAFty* t; 
-            // Capture the pointer, then null the slot. The order cannot be swapped.
-            Minoza.CSGraphBldr.TransducerPAFty* u = ReadPaTransducerFty(s); (*(long*)PointerSlotOfTransducerPa((std.TransducerPaFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot. The order cannot be swapped.
+        Minoza.CSGraphBldr.TransducerPAFty* u = ReadPaTransducerFty(s); (*(long*)PointerSlotOfTransducerPa((std.TransducerPaFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes04* StoreTransducerPa(std.Block8Bytes04* s, Minoza.CSGraphBldr.TransducerPAFty* _Ptr) {
         ResetTransducerPaPointer((std.TransducerPaFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.HalfPathFocusingFty* ReleaseHalfPathFocusing(std.Block8Bytes23* s) {
-        { Minoza.CSTreeBldrBase.HalfPathFocusingFty* t; 
-            // Capture the pointer, then null the slot, so a later teardown of this block finds
-            // nothing to free.
-            Minoza.CSTreeBldrBase.HalfPathFocusingFty* u = ReadHalfPathFocusingFty(s); (*(long*)PointerSlotOfHalfPathFocusing((std.HalfPathFocusingFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot, so a later teardown of this block finds
+        // nothing to free.
+        Minoza.CSTreeBldrBase.HalfPathFocusingFty* u = ReadHalfPathFocusingFty(s); (*(long*)PointerSlotOfHalfPathFocusing((std.HalfPathFocusingFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes23* StoreHalfPathFocusing(std.Block8Bytes23* s, Minoza.CSTreeBldrBase.HalfPathFocusingFty* _Ptr) {
         ResetHalfPathFocusingPointer((std.HalfPathFocusingFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.TrueDepthFocusingFty* ReleaseTrueDepthFocusing(std.Block8Bytes28* s) {
-        { Minoza.CSTreeBldrBase.TrueDepthFocusingFty* t; 
-            Minoza.CSTreeBldrBase.TrueDepthFocusingFty* u = ReadTrueDepthFocusingFty(s); (*(long*)PointerSlotOfTrueDepthFocusing((std.TrueDepthFocusingFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.TrueDepthFocusingFty* u = ReadTrueDepthFocusingFty(s); (*(long*)PointerSlotOfTrueDepthFocusing((std.TrueDepthFocusingFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes28* StoreTrueDepthFocusing(std.Block8Bytes28* s, Minoza.CSTreeBldrBase.TrueDepthFocusingFty* _Ptr) {
         ResetTrueDepthFocusingPointer((std.TrueDepthFocusingFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.FormationLinearFty* ReleaseFormationLinear(std.Block8Bytes21* s) {
-        { Minoza.CSTreeBldrBase.FormationLinearFty* t; 
-            // Capture the pointer, then null the slot. Afterwards the formation record is owned
-            // only by the caller.
-            Minoza.CSTreeBldrBase.FormationLinearFty* u = ReadLinearFormationFty(s); (*(long*)PointerSlotOfFormationLinear((std.FormationLinearFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot. Afterwards the formation record is owned
+        // only by the caller.
+        Minoza.CSTreeBldrBase.FormationLinearFty* u = ReadLinearFormationFty(s); (*(long*)PointerSlotOfFormationLinear((std.FormationLinearFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes21* StoreFormationLinear(std.Block8Bytes21* s, Minoza.CSTreeBldrBase.FormationLinearFty* _Ptr) {
         ResetFormationLinearPointer((std.FormationLinearFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.FormationSectorialFty* ReleaseFormationSectorial(std.Block8Bytes22* s) {
-        { Minoza.CSTreeBldrBase.FormationSectorialFty* t; 
-            Minoza.CSTreeBldrBase.FormationSectorialFty* u = ReadSectorialFormationFty(s); (*(long*)PointerSlotOfFormationSectorial((std.FormationSectorialFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.FormationSectorialFty* u = ReadSectorialFormationFty(s); (*(long*)PointerSlotOfFormationSectorial((std.FormationSectorialFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes22* StoreFormationSectorial(std.Block8Bytes22* s, Minoza.CSTreeBldrBase.FormationSectorialFty* _Ptr) {
         ResetFormationSectorialPointer((std.FormationSectorialFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.FormationCompoundFty* ReleaseFormationCompound(std.Block8Bytes20* s) {
-        { Minoza.CSTreeBldrBase.FormationCompoundFty* t; 
-            Minoza.CSTreeBldrBase.FormationCompoundFty* u = ReadCompoundFormationFty(s); (*(long*)PointerSlotOfFormationCompound((std.FormationCompoundFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.FormationCompoundFty* u = ReadCompoundFormationFty(s); (*(long*)PointerSlotOfFormationCompound((std.FormationCompoundFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes20* StoreFormationCompound(std.Block8Bytes20* s, Minoza.CSTreeBldrBase.FormationCompoundFty* _Ptr) {
         ResetFormationCompoundPointer((std.FormationCompoundFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.PipeGeometryFty* ReleasePipeGeometry(std.Block8Bytes26* s) {
-        { Minoza.CSTreeBldrBase.PipeGeometryFty* t; 
-            // Capture the pointer, then null the slot. The 64-bit write assumes 8-byte pointers.
-            Minoza.CSTreeBldrBase.PipeGeometryFty* u = ReadPipeGeometryFty(s); (*(long*)PointerSlotOfPipeGeometry((std.PipeGeometryFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot. The 64-bit write assumes 8-byte pointers.
+        Minoza.CSTreeBldrBase.PipeGeometryFty* u = ReadPipeGeometryFty(s); (*(long*)PointerSlotOfPipeGeometry((std.PipeGeometryFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes26* StorePipeGeometry(std.Block8Bytes26* s, Minoza.CSTreeBldrBase.PipeGeometryFty* _Ptr) {
         ResetPipeGeometryPointer((std.PipeGeometryFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.BarGeometryFty* ReleaseBarGeometry(std.Block8Bytes07* s) {
-        { Minoza.CSTreeBldrBase.BarGeometryFty* t; 
-            Minoza.CSTreeBldrBase.BarGeometryFty* u = ReadBarGeometryFty(s); (*(long*)PointerSlotOfBarGeometry((std.BarGeometryFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.BarGeometryFty* u = ReadBarGeometryFty(s); (*(long*)PointerSlotOfBarGeometry((std.BarGeometryFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes07* StoreBarGeometry(std.Block8Bytes07* s, Minoza.CSTreeBldrBase.BarGeometryFty* _Ptr) {
         ResetBarGeometryPointer((std.BarGeometryFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.PlateGeometryFty* ReleasePlateGeometry(std.Block8Bytes27* s) {
-        { Minoza.CSTreeBldrBase.PlateGeometryFty* t; 
-            Minoza.CSTreeBldrBase.PlateGeometryFty* u = ReadPlateGeometryFty(s); (*(long*)PointerSlotOfPlateGeometry((std.PlateGeometryFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.PlateGeometryFty* u = ReadPlateGeometryFty(s); (*(long*)PointerSlotOfPlateGeometry((std.PlateGeometryFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes27* StorePlateGeometry(std.Block8Bytes27* s, Minoza.CSTreeBldrBase.PlateGeometryFty* _Ptr) {
         ResetPlateGeometryPointer((std.PlateGeometryFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.ContactWedgeFty* ReleaseContactWedge(std.Block8Bytes12* s) {
-        { Minoza.CSTreeBldrBase.ContactWedgeFty* t; 
-            Minoza.CSTreeBldrBase.ContactWedgeFty* u = ReadContactWedgeFty(s); (*(long*)PointerSlotOfContactWedge((std.ContactWedgeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.ContactWedgeFty* u = ReadContactWedgeFty(s); (*(long*)PointerSlotOfContactWedge((std.ContactWedgeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes12* StoreContactWedge(std.Block8Bytes12* s, Minoza.CSTreeBldrBase.ContactWedgeFty* _Ptr) {
         ResetContactWedgePointer((std.ContactWedgeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.PADualWedgeFty* ReleasePaDualWedge(std.Block8Bytes24* s) {
-        { Minoza.CSTreeBldrBase.PADualWedgeFty* t; 
-            // Capture the pointer, then null the slot, so the caller becomes the only owner.
-            Minoza.CSTreeBldrBase.PADualWedgeFty* u = ReadPADualWedgeFty(s); (*(long*)PointerSlotOfPaDualWedge((std.PaDualWedgeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot, so the caller becomes the only owner.
+        Minoza.CSTreeBldrBase.PADualWedgeFty* u = ReadPADualWedgeFty(s); (*(long*)PointerSlotOfPaDualWedge((std.PaDualWedgeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes24* StorePaDualWedge(std.Block8Bytes24* s, Minoza.CSTreeBldrBase.PADualWedgeFty* _Ptr) {
         ResetPaDualWedgePointer((std.PaDualWedgeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.PAWedgeFty* ReleasePaWedge(std.Block8Bytes25* s) {
-        { Minoza.CSTreeBldrBase.PAWedgeFty* t; 
-            Minoza.CSTreeBldrBase.PAWedgeFty* u = ReadPAWedgeFty(s); (*(long*)PointerSlotOfPaWedge((std.PaWedgeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.PAWedgeFty* u = ReadPAWedgeFty(s); (*(long*)PointerSlotOfPaWedge((std.PaWedgeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes25* StorePaWedge(std.Block8Bytes25* s, Minoza.CSTreeBldrBase.PAWedgeFty* _Ptr) {
         ResetPaWedgePointer((std.PaWedgeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.UTWedgeFty* ReleaseUtWedge(std.Block8Bytes29* s) {
-        { Minoza.CSTreeBldrBase.UTWedgeFty* t; 
-            Minoza.CSTreeBldrBase.UTWedgeFty* u = ReadUTWedgeFty(s); (*(long*)PointerSlotOfUtWedge((std.UtWedgeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.UTWedgeFty* u = ReadUTWedgeFty(s); (*(long*)PointerSlotOfUtWedge((std.UtWedgeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes29* StoreUtWedge(std.Block8Bytes29* s, Minoza.CSTreeBldrBase.UTWedgeFty* _Ptr) {
         ResetUtWedgePointer((std.UtWedgeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPEFty* ReleaseConfigurationUtpe(std.Block8Bytes11* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPEFty* t; 
-            // Capture the pointer, then null the slot, as in the other Release helpers.
-            Minoza.CSTreeBldrBase.ConfigurationUTPEFty* u = ReadConfigurationUTPEFty(s); (*(long*)PointerSlotOfConfigurationUtpe((std.ConfigurationUtpeFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot, as in the other Release helpers.
+        Minoza.CSTreeBldrBase.ConfigurationUTPEFty* u = ReadConfigurationUTPEFty(s); (*(long*)PointerSlotOfConfigurationUtpe((std.ConfigurationUtpeFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes11* StoreConfigurationUtpe(std.Block8Bytes11* s, Minoza.CSTreeBldrBase.ConfigurationUTPEFty* _Ptr) {
         ResetConfigurationUtpePointer((std.ConfigurationUtpeFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPCFty* ReleaseConfigurationUtpc(std.Block8Bytes10* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPCFty* t; 
-            Minoza.CSTreeBldrBase.ConfigurationUTPCFty* u = ReadConfigurationUTPCFty(s); (*(long*)PointerSlotOfConfigurationUtpc((std.ConfigurationUtpcFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.ConfigurationUTPCFty* u = ReadConfigurationUTPCFty(s); (*(long*)PointerSlotOfConfigurationUtpc((std.ConfigurationUtpcFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes10* StoreConfigurationUtpc(std.Block8Bytes10* s, Minoza.CSTreeBldrBase.ConfigurationUTPCFty* _Ptr) {
         ResetConfigurationUtpcPointer((std.ConfigurationUtpcFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationTOFDFty* ReleaseConfigurationTofd(std.Block8Bytes09* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationTOFDFty* t; 
-            Minoza.CSTreeBldrBase.ConfigurationTOFDFty* u = ReadConfigurationTOFDFty(s); (*(long*)PointerSlotOfConfigurationTofd((std.ConfigurationTofdFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        Minoza.CSTreeBldrBase.ConfigurationTOFDFty* u = ReadConfigurationTOFDFty(s); (*(long*)PointerSlotOfConfigurationTofd((std.ConfigurationTofdFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes09* StoreConfigurationTofd(std.Block8Bytes09* s, Minoza.CSTreeBldrBase.ConfigurationTOFDFty* _Ptr) {
         ResetConfigurationTofdPointer((std.ConfigurationTofdFtyPair*)s,_Ptr); 
         return s; }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationPAFty* ReleaseConfigurationPa(std.Block8Bytes08* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationPAFty* t; 
-            // Capture the pointer, then null the slot. AssignFromConfigurationPa depends on this
-            // happening before the deleter is read.
-            Minoza.CSTreeBldrBase.ConfigurationPAFty* u = ReadConfigurationPAFty(s); (*(long*)PointerSlotOfConfigurationPa((std.ConfigurationPaFtyPair*)s)) = 0L;
-            t = u; 
-            return t; }
+        // Capture the pointer, then null the slot. AssignFromConfigurationPa depends on this
+        // happening before the deleter is read.
+        Minoza.CSTreeBldrBase.ConfigurationPAFty* u = ReadConfigurationPAFty(s); (*(long*)PointerSlotOfConfigurationPa((std.ConfigurationPaFtyPair*)s)) = 0L;
+        return u;
     }
     internal static unsafe std.Block8Bytes08* StoreConfigurationPa(std.Block8Bytes08* s, Minoza.CSTreeBldrBase.ConfigurationPAFty* _Ptr) {
         ResetConfigurationPaPointer((std.ConfigurationPaFtyPair*)s,_Ptr); 
