@@ -128,17 +128,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsDsUnset(std.Block8Bytes51* _Left, void* __unnamed001)
     {
-        int result;
         // This is the logical inverse of HasDsValue. The second parameter is never read.
-        if (!HasDsValue(_Left))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return result != 0;
+        return !HasDsValue(_Left);
     }
 
     /// <summary>
@@ -147,17 +138,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsDzUnset(std.Block8Bytes57* _Left, void* __unnamed001)
     {
-        int result;
         // This is the logical inverse of HasDzValue. The second parameter is never read.
-        if (!HasDzValue(_Left))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return result != 0;
+        return !HasDzValue(_Left);
     }
 
     internal static unsafe void CopyMountingOrientationRange(std.lu* _Al, Minoza.Ultrasound.MountingOrientation* _Ptr, Minoza.Ultrasound.MountingOrientation* s)
@@ -834,18 +816,9 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasDzValue(std.Block8Bytes57* s)
     {
-        int result;
         // A non-null result from fyg means a value is present. A null result, or an empty holder,
         // gives false.
-        if (fyg(s) != null)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return result != 0;
+        return fyg(s) != null;
     }
 
     /// <summary>
@@ -854,17 +827,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasDsValue(std.Block8Bytes51* s)
     {
-        int result;
         // A non-null result from fyp means a value is present. A null result gives false.
-        if (fyp(s) != null)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-        return result != 0;
+        return fyp(s) != null;
     }
 
     internal static unsafe void ReleaseRefPh(std.ph* s)
