@@ -102,8 +102,8 @@ internal partial class Module1 {
         return s;
     }
 
-    internal unsafe static Minoza.WeldFill* ToNative(Minoza.WeldFill* s, CyroRex.WeldWeldFill WeldFill) {
-        SetWeldFill(s, WeldFill.Height, WeldFill.Angle);
+    internal unsafe static Minoza.WeldFill* ToNative(Minoza.WeldFill* s, CyroRex.WeldWeldFill weldFill) {
+        SetWeldFill(s, weldFill.Height, weldFill.Angle);
         return s;
     }
 
@@ -173,8 +173,8 @@ internal partial class Module1 {
         htx((_Iterator_base12*)s);
     }
 
-    internal unsafe static Minoza.Ultrasound.Offset* ToNative(Minoza.Ultrasound.Offset* s, CyroRex.Offset offsets) {
-        SetOffset(s, offsets.Primary, offsets.Secondary, offsets.Tertiary);
+    internal unsafe static Minoza.Ultrasound.Offset* ToNative(Minoza.Ultrasound.Offset* s, CyroRex.Offset offset) {
+        SetOffset(s, offset.Primary, offset.Secondary, offset.Tertiary);
         return s;
     }
 
