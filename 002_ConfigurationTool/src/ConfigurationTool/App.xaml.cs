@@ -38,8 +38,8 @@ namespace ConfigurationTool
 
             IDeviceInfoFactory deviceInfoFactory = new DeviceInfoFactory();
             // Each factory layer wraps the one below it: base, business, presenter.
-            Business.IDeviceInfoFactory businesDevicInfoFactory = new Business.DeviceInfoFactory(deviceInfoFactory);
-            Presenter.IDeviceInfoFactory presenterDeviceInfoFactory = new Presenter.DeviceInfoFactory(businesDevicInfoFactory);
+            Business.IDeviceInfoFactory businessDeviceInfoFactory = new Business.DeviceInfoFactory(deviceInfoFactory);
+            Presenter.IDeviceInfoFactory presenterDeviceInfoFactory = new Presenter.DeviceInfoFactory(businessDeviceInfoFactory);
 
             this.configuration = new ConfigurationToolController(devConfig, serverConfig, networkConfig, presenterDeviceInfoFactory, maxBootpDeviceCount);
             this.configuration.SaveAllHandler += new SaveAllConfiguration(SaveAll);

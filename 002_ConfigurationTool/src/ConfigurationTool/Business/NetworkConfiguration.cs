@@ -60,7 +60,7 @@ namespace ConfigurationTool.Business
         {
             // Looks for an adapter already holding the server address so it can be released to
             // DHCP first and the address is not left on two adapters.
-            NetworkInterface adapter = FindNetworkAdapaterWithIP();
+            NetworkInterface adapter = FindNetworkAdapterWithIP();
             // Step 1
             if (adapter != null && AssignNetworkSettingsDynamicToAdapter(adapter.Name) != 0)
             {
@@ -228,7 +228,7 @@ namespace ConfigurationTool.Business
             }
         }
 
-        NetworkInterface FindNetworkAdapaterWithIP()
+        NetworkInterface FindNetworkAdapterWithIP()
         {
             foreach (NetworkInterface adapter in m_NetworkAdapters)
             {
