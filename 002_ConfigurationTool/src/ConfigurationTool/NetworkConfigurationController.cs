@@ -222,16 +222,16 @@ namespace ConfigurationTool
         {
             // Joined with dots to match the form compared against the default address in
             // OnConfigure.
-            string selectedIpt = string.Join(".", m_selectedIPAddressBytes);
-            uint MSBipFramField;
+            string selectedIp = string.Join(".", m_selectedIPAddressBytes);
+            uint firstOctet;
             // A failed parse leaves zero, which the range check below rejects.
-            uint.TryParse(m_selectedIPAddressBytes[0], out MSBipFramField);
-            if(!IsIpAddressIsValid(selectedIpt))
+            uint.TryParse(m_selectedIPAddressBytes[0], out firstOctet);
+            if(!IsIpAddressValid(selectedIp))
             {
                 MessageBox.Show(Resources.ErrorInvalidIPAddress, Resources.ErrorInvalidParameter, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
-            if( MSBipFramField < 1 || MSBipFramField > 223)
+            if( firstOctet < 1 || firstOctet > 223)
             {
                 MessageBox.Show(Resources.ErrorInvalidIPMSB, Resources.ErrorInvalidParameter, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
@@ -243,7 +243,7 @@ namespace ConfigurationTool
         /// IPAddress.TryParse accepts shorter forms too, so the dotted four-part join is what keeps
         /// input to four octets.
         /// </summary>
-        private bool IsIpAddressIsValid(string strIpAddr)
+        private bool IsIpAddressValid(string strIpAddr)
         {
             System.Net.IPAddress IPAddr;
             return System.Net.IPAddress.TryParse(strIpAddr, out IPAddr);
