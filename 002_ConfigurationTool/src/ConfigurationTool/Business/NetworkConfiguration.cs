@@ -154,7 +154,7 @@ namespace ConfigurationTool.Business
 
         string FindRegisterKey(string registryNameToFind, string registryValueToFind, string rootRegistryKey)
         {
-            string rootNetworkRegistryPath = "";
+            string rootNetworkRegistryPath = networkAdapterRegisterKeyNotFound;
             try
             {
                 using (RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(rootRegistryKey, false))
