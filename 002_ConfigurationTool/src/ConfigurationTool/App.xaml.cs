@@ -42,8 +42,8 @@ namespace ConfigurationTool
             Presenter.IDeviceInfoFactory presenterDeviceInfoFactory = new Presenter.DeviceInfoFactory(businessDeviceInfoFactory);
 
             this.configuration = new ConfigurationToolController(devConfig, serverConfig, networkConfig, presenterDeviceInfoFactory, maxBootpDeviceCount);
-            this.configuration.SaveAllHandler += new SaveAllConfiguration(SaveAll);
-            this.configuration.SaveServerConfigHandler += new SaveAllConfiguration(SaveServerConfiguration);
+            this.configuration.SaveAllHandler += new SaveConfiguration(SaveAll);
+            this.configuration.SaveServerConfigHandler += new SaveConfiguration(SaveServerConfiguration);
 
             // With the switch, only the network window opens; the main window is never shown.
             if(networkConfigurationCall)

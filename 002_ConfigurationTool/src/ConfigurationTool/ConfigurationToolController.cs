@@ -359,8 +359,8 @@ namespace ConfigurationTool
         public NetworkConfiguration NetworkConfiguration { get; private set; }
 
         // Event Delegate for when user clicks accepts and we need to save data in the Entity Object.
-        public event SaveAllConfiguration SaveAllHandler;
-        public event SaveAllConfiguration SaveServerConfigHandler;
+        public event SaveConfiguration SaveAllHandler;
+        public event SaveConfiguration SaveServerConfigHandler;
 
         // Default collection object for the list of Bootp devices.
         public ICollectionView DeviceListView

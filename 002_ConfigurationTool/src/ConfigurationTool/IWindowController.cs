@@ -6,7 +6,7 @@ namespace ConfigurationTool
     /// <summary>
     /// App subscribes both SaveAllHandler and SaveServerConfigHandler with this signature.
     /// </summary>
-    public delegate void SaveAllConfiguration();
+    public delegate void SaveConfiguration();
     public delegate void SaveNetworkConfiguration(string ipAddress);
 
     interface IWindowController
