@@ -223,8 +223,7 @@ namespace ConfigurationTool
         private void CreateErrorImageSource()
         {
             // The stock Windows error icon is converted once into a WPF ImageSource for binding.
-            BitmapSource bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(SystemIcons.Error.Handle, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
-            ImgSource = bitmapSource;
+            ImgSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(SystemIcons.Error.Handle, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             OnPropertyChanged("ImgSource");
         }
 

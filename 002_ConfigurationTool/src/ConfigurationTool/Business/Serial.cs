@@ -69,8 +69,7 @@ namespace ConfigurationTool.Business
         {
             var ipBytes = BitConverter.GetBytes(ip);
             var reverse = ipBytes.Reverse().ToArray();
-            var address = new IPAddress(reverse);
-            return address;
+            return new IPAddress(reverse);
         }
 
         uint TrimSerialNumber()
