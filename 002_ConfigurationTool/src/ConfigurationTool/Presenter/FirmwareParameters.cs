@@ -114,7 +114,7 @@ namespace ConfigurationTool.Presenter
 		}
 
 		// Methods
-		#region Operators
+		#region ILinker Members
 		public Minoza.Foundation.LinkDirection LinkDirection
 		{
 			// The direction applies to every linker in the composite at once.
@@ -128,6 +128,6 @@ namespace ConfigurationTool.Presenter
 		{
 			m_composite.Synchronize( direction );
 		}
-		#endregion Operators
+		#endregion ILinker Members
 	}
 }
