@@ -11,18 +11,18 @@ namespace ConfigurationTool.Business
     /// Adapts a per-element converter to whole collections, converting each item in order so
     /// indexes line up in both directions.
     /// </summary>
-    class ArrayToObservableCollectionConverter<SourceType, Type> : IConverter<SourceType[], ObservableCollection<Type>>
+    class ArrayToObservableCollectionConverter<SourceType, DestinationType> : IConverter<SourceType[], ObservableCollection<DestinationType>>
     {
-        IConverter<SourceType, Type> m_typeConverter;
+        IConverter<SourceType, DestinationType> m_typeConverter;
 
-        public ArrayToObservableCollectionConverter(IConverter<SourceType, Type> typeConverter)
+        public ArrayToObservableCollectionConverter(IConverter<SourceType, DestinationType> typeConverter)
         {
             m_typeConverter = typeConverter;
         }
 
-        public ObservableCollection<Type> Convert(SourceType[] types)
+        public ObservableCollection<DestinationType> Convert(SourceType[] types)
         {
-            ObservableCollection<Type> result = new ObservableCollection<Type>();
+            ObservableCollection<DestinationType> result = new ObservableCollection<DestinationType>();
             // A null array throws here; an empty array yields an empty collection.
             foreach (SourceType type in types)
             {
@@ -31,12 +31,12 @@ namespace ConfigurationTool.Business
             return result;
         }
 
-        public SourceType[] ConvertBack(ObservableCollection<Type> types)
+        public SourceType[] ConvertBack(ObservableCollection<DestinationType> types)
         {
             // Builds a new array on every call, so callers get a snapshot rather than a live view
             // of the collection.
             List<SourceType> result = new List<SourceType>();
-            foreach (Type type in types)
+            foreach (DestinationType type in types)
             {
                 result.Add(m_typeConverter.ConvertBack(type));
             }
