@@ -27,7 +27,7 @@ public static class EnumExtension
     {
         Type enumType = value.GetType();
 
-        System.Reflection.Assembly resources = enumType.Assembly;
+        System.Reflection.Assembly assembly = enumType.Assembly;
 
         // The Description attribute holds a resource key, not display text.
         System.ComponentModel.DescriptionAttribute attribute = System.Attribute.GetCustomAttribute(enumType.GetField(value.ToString()), 
@@ -38,15 +38,15 @@ public static class EnumExtension
 
         // Looks for the Properties.Resources class in the enum's own assembly, so text is
         // localized per that assembly.
-        Type mirror = resources.GetType(resources.GetName().Name + ".Properties.Resources");
+        Type resourcesType = assembly.GetType(assembly.GetName().Name + ".Properties.Resources");
 
-        if (mirror != null)
+        if (resourcesType != null)
         {
-            var manager = mirror.GetProperty("ResourceManager", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            var resourceManagerProperty = resourcesType.GetProperty("ResourceManager", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
 
-            if (manager != null)
+            if (resourceManagerProperty != null)
             {
-                var resourceManager = manager.GetValue(null, null) as System.Resources.ResourceManager;
+                var resourceManager = resourceManagerProperty.GetValue(null, null) as System.Resources.ResourceManager;
                 // GetString returns null when the key is not found in the resources.
                 return resourceManager.GetString(attribute.Description);
             }
