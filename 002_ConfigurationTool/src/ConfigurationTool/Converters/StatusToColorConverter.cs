@@ -10,8 +10,8 @@ namespace ConfigurationTool.Converters
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // The value must be a Status; a null or other type throws InvalidCastException.
-            var type = (Status)value;
-            return type.GetColor();
+            var status = (Status)value;
+            return status.GetColor();
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
