@@ -14,14 +14,12 @@ internal partial class Module1
 
     internal static unsafe long ReadNkTickA(Eigen.nk* s)
     {
-        long result = ElementSizeFour();
-        return result;
+        return ElementSizeFour();
     }
 
     internal static unsafe long ReadNkTickB(Eigen.nk* s)
     {
-        long result = ElementSizeFourAlt();
-        return result;
+        return ElementSizeFourAlt();
     }
 
     internal static unsafe Eigen.nr* CastNrToOa(Eigen.nr* s)
@@ -50,29 +48,25 @@ internal partial class Module1
     {
         // This reinterprets the nr storage as a plain array of doubles that starts at the same
         // address. It relies on no header coming before the coefficients.
-        double* result = (double*)s;
-        return result;
+        return (double*)s;
     }
 
     internal static unsafe long ReadOmTickA(Eigen.om* s)
     {
         // The om object is read through the ng view and then the nk view. All three share one
         // address.
-        long result = ReadNkTickA((Eigen.nk*)CastOmToNg(s));
-        return result;
+        return ReadNkTickA((Eigen.nk*)CastOmToNg(s));
     }
 
     internal static unsafe long ReadOmTickB(Eigen.om* s)
     {
-        long result = ReadNkTickB((Eigen.nk*)CastOmToNg(s));
-        return result;
+        return ReadNkTickB((Eigen.nk*)CastOmToNg(s));
     }
 
     internal static unsafe Eigen.ng* CastOmToNg(Eigen.om* s)
     {
         // This is a pure reinterpretation of the address, with no conversion of the data.
-        Eigen.ng* result = (Eigen.ng*)s;
-        return result;
+        return (Eigen.ng*)s;
     }
 
     internal static unsafe std.jg* AssignIuToJg(std.jg* s, std.iu* A_0)
@@ -87,38 +81,32 @@ internal partial class Module1
 
     internal static unsafe std.iu* PassThroughIu(std.iu* _Arg)
     {
-        std.iu* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jc* PassThroughJc(std.jc* _Arg)
     {
-        std.jc* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.Block8Bytes34* PassThroughDd(std.Block8Bytes34* _Arg)
     {
-        std.Block8Bytes34* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.Block16Bytes03* PassThroughDb(std.Block16Bytes03* _Arg)
     {
-        std.Block16Bytes03* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ig* PassThroughIg(std.ig* _Arg)
     {
-        std.ig* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.Block16Bytes04* PassThroughDc(std.Block16Bytes04* _Arg)
     {
-        std.Block16Bytes04* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     /// <summary>
@@ -151,8 +139,7 @@ internal partial class Module1
 
     internal static unsafe std.il* PassThroughIl(std.il* _Arg)
     {
-        std.il* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jv* ConstructJvFromIl(std.jv* s, std._One_then_variadic_args_t __unnamed000, std.il* _Val1)
@@ -172,8 +159,7 @@ internal partial class Module1
 
     internal static unsafe std.gy* PassThroughGy(std.gy* _Arg)
     {
-        std.gy* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jt* ConstructJtFromGy(std.jt* s, std._One_then_variadic_args_t __unnamed000, std.gy* _Val1)
@@ -198,8 +184,7 @@ internal partial class Module1
 
     internal static unsafe std.hz* PassThroughHz(std.hz* _Arg)
     {
-        std.hz* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ju* ConstructJuFromHz(std.ju* s, std._One_then_variadic_args_t __unnamed000, std.hz* _Val1)
@@ -283,8 +268,7 @@ internal partial class Module1
 
     internal static unsafe std.kl* PassThroughKl(std.kl* _Arg)
     {
-        std.kl* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jo* ConstructJoFromWedgeCompare(std.jo* s, std._One_then_variadic_args_t __unnamed000, Minoza.Ultrasound.WedgePtrCompare* _Val1, std._One_then_variadic_args_t* t, std.kl* u)
@@ -298,8 +282,7 @@ internal partial class Module1
 
     internal static unsafe std.ko* PassThroughKo(std.ko* _Arg)
     {
-        std.ko* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jp* ConstructJpFromTransducerCompare(std.jp* s, std._One_then_variadic_args_t __unnamed000, Minoza.Ultrasound.TransducerPtrCompare* _Val1, std._One_then_variadic_args_t* t, std.ko* u)
@@ -313,8 +296,7 @@ internal partial class Module1
 
     internal static unsafe std.kr* PassThroughKr(std.kr* _Arg)
     {
-        std.kr* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jq* ConstructJqFromPatchCompare(std.jq* s, std._One_then_variadic_args_t __unnamed000, Minoza.PatchCompare* _Val1, std._One_then_variadic_args_t* t, std.kr* u)
@@ -328,8 +310,7 @@ internal partial class Module1
 
     internal static unsafe std.ku* PassThroughKu(std.ku* _Arg)
     {
-        std.ku* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jr* ConstructJrFromProbeCompare(std.jr* s, std._One_then_variadic_args_t __unnamed000, Minoza.Ultrasound.ProbeCompare* _Val1, std._One_then_variadic_args_t* t, std.ku* u)
@@ -343,8 +324,7 @@ internal partial class Module1
 
     internal static unsafe std.kx* PassThroughKx(std.kx* _Arg)
     {
-        std.kx* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.js* ConstructJsFromConfigCompare(std.js* s, std._One_then_variadic_args_t __unnamed000, Minoza.Ultrasound.ConfigurationCompare* _Val1, std._One_then_variadic_args_t* t, std.kx* u)
@@ -358,20 +338,17 @@ internal partial class Module1
 
     internal static unsafe std.lp* PassThroughLp(std.lp* _Arg)
     {
-        std.lp* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.lu* PassThroughLu(std.lu* _Arg)
     {
-        std.lu* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.mk* PassThroughMk(std.mk* _Arg)
     {
-        std.mk* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void DeallocateMoSlot(std.mo* _Al, std.kk** _Ptr)
@@ -381,8 +358,7 @@ internal partial class Module1
 
     internal static unsafe std.kl* PassThroughKlCopy(std.kl* _Arg)
     {
-        std.kl* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromMo(std.pa* s, std.mo* A_0)
@@ -392,14 +368,12 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.WedgePtrCompare* PassThroughWedgeCompare(Minoza.Ultrasound.WedgePtrCompare* _Arg)
     {
-        Minoza.Ultrasound.WedgePtrCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std._Zero_then_variadic_args_t* PassThroughZeroTag(std._Zero_then_variadic_args_t* _Arg)
     {
-        std._Zero_then_variadic_args_t* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jw* InitJwZero(std.jw* s, std._Zero_then_variadic_args_t A_0)
@@ -418,8 +392,7 @@ internal partial class Module1
 
     internal static unsafe std.ko* PassThroughKoCopy(std.ko* _Arg)
     {
-        std.ko* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromMp(std.pa* s, std.mp* A_0)
@@ -429,8 +402,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.TransducerPtrCompare* PassThroughTransducerCompare(Minoza.Ultrasound.TransducerPtrCompare* _Arg)
     {
-        Minoza.Ultrasound.TransducerPtrCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jx* InitJxZero(std.jx* s, std._Zero_then_variadic_args_t A_0)
@@ -448,8 +420,7 @@ internal partial class Module1
 
     internal static unsafe std.kr* PassThroughKrCopy(std.kr* _Arg)
     {
-        std.kr* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromMq(std.pa* s, std.mq* A_0)
@@ -459,8 +430,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.PatchCompare* PassThroughPatchCompare(Minoza.PatchCompare* _Arg)
     {
-        Minoza.PatchCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jy* InitJyZero(std.jy* s, std._Zero_then_variadic_args_t A_0)
@@ -478,8 +448,7 @@ internal partial class Module1
 
     internal static unsafe std.ku* PassThroughKuCopy(std.ku* _Arg)
     {
-        std.ku* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromMr(std.pa* s, std.mr* A_0)
@@ -489,8 +458,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.ProbeCompare* PassThroughProbeCompare(Minoza.Ultrasound.ProbeCompare* _Arg)
     {
-        Minoza.Ultrasound.ProbeCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jz* InitJzZero(std.jz* s, std._Zero_then_variadic_args_t A_0)
@@ -508,8 +476,7 @@ internal partial class Module1
 
     internal static unsafe std.kx* PassThroughKxCopy(std.kx* _Arg)
     {
-        std.kx* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromMs(std.pa* s, std.ms* A_0)
@@ -519,8 +486,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.ConfigurationCompare* PassThroughConfigCompare(Minoza.Ultrasound.ConfigurationCompare* _Arg)
     {
-        Minoza.Ultrasound.ConfigurationCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ka* InitKaZero(std.ka* s, std._Zero_then_variadic_args_t A_0)
@@ -533,8 +499,7 @@ internal partial class Module1
 
     internal static unsafe std.gy* PassThroughGyCopy(std.gy* _Arg)
     {
-        std.gy* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromFc(std.pa* s, std.fc* A_0)
@@ -544,8 +509,7 @@ internal partial class Module1
 
     internal static unsafe std.hz* PassThroughHzCopy(std.hz* _Arg)
     {
-        std.hz* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromLp(std.pa* s, std.lp* A_0)
@@ -555,8 +519,7 @@ internal partial class Module1
 
     internal static unsafe std.il* PassThroughIlCopy(std.il* _Arg)
     {
-        std.il* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.pa* ReturnPaFromLu(std.pa* s, std.lu* A_0)
@@ -603,8 +566,7 @@ internal partial class Module1
 
     internal static unsafe std.kk** PassThroughKkSlot(std.kk** _Arg)
     {
-        std.kk** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void CopyMoSlotRange(std.mo* _Al, std.kk** _Ptr, std.kk** s)
@@ -615,8 +577,7 @@ internal partial class Module1
 
     internal static unsafe std.kn** PassThroughKnSlot(std.kn** _Arg)
     {
-        std.kn** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void CopyMpSlotRange(std.mp* _Al, std.kn** _Ptr, std.kn** s)
@@ -626,8 +587,7 @@ internal partial class Module1
 
     internal static unsafe std.kq** PassThroughKqSlot(std.kq** _Arg)
     {
-        std.kq** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void CopyMqSlotRange(std.mq* _Al, std.kq** _Ptr, std.kq** s)
@@ -637,8 +597,7 @@ internal partial class Module1
 
     internal static unsafe std.kt** PassThroughKtSlot(std.kt** _Arg)
     {
-        std.kt** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void CopyMrSlotRange(std.mr* _Al, std.kt** _Ptr, std.kt** s)
@@ -648,8 +607,7 @@ internal partial class Module1
 
     internal static unsafe std.kw** PassThroughKwSlot(std.kw** _Arg)
     {
-        std.kw** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void CopyMsSlotRange(std.ms* _Al, std.kw** _Ptr, std.kw** s)
@@ -662,8 +620,7 @@ internal partial class Module1
         // The matrix data is assigned into s before hmo reads s. Swapping these two steps would
         // make hmo see the old contents.
         AssignMatrixData(s, (Eigen.nd*)other);
-        Eigen.ey* result = hmo((Eigen.mn*)s, (Eigen.mn*)CastToEigenMatrix((Eigen.nd*)other));
-        return result;
+        return hmo((Eigen.mn*)s, (Eigen.mn*)CastToEigenMatrix((Eigen.nd*)other));
     }
 
     internal static unsafe std.kl* InitKlBase(std.kl* s)
@@ -676,14 +633,12 @@ internal partial class Module1
     {
         // The node is mapped to its stored value by gqo. The lookup then returns that same pointer
         // without searching.
-        std.Block16Bytes04* result = FindDcByValue(s, gqo(_Pnode));
-        return result;
+        return FindDcByValue(s, gqo(_Pnode));
     }
 
     internal static unsafe std.Block16Bytes04* FindDcByValue(std.ep* s, std.Block16Bytes04* _Val)
     {
-        std.Block16Bytes04* result = PassThroughDcVal(_Val);
-        return result;
+        return PassThroughDcVal(_Val);
     }
 
     internal static unsafe void ClearEpNil(std.ep* s, std._Nil A_0)
@@ -699,14 +654,12 @@ internal partial class Module1
     internal static unsafe std.Block16Bytes03* FindDbFromKnNode(std.eq* s, std.kn* _Pnode)
     {
         // The node is mapped through gri. The value pointer is returned as is.
-        std.Block16Bytes03* result = FindDbByValue(s, gri(_Pnode));
-        return result;
+        return FindDbByValue(s, gri(_Pnode));
     }
 
     internal static unsafe std.Block16Bytes03* FindDbByValue(std.eq* s, std.Block16Bytes03* _Val)
     {
-        std.Block16Bytes03* result = PassThroughDbVal(_Val);
-        return result;
+        return PassThroughDbVal(_Val);
     }
 
     internal static unsafe void ClearEqNil(std.eq* s, std._Nil A_0)
@@ -722,14 +675,12 @@ internal partial class Module1
     internal static unsafe Minoza.Patch* FindPatchFromKqNode(std.et* s, std.kq* _Pnode)
     {
         // The node is mapped through gsc to the Patch it holds.
-        Minoza.Patch* result = FindPatchByValue(s, gsc(_Pnode));
-        return result;
+        return FindPatchByValue(s, gsc(_Pnode));
     }
 
     internal static unsafe Minoza.Patch* FindPatchByValue(std.et* s, Minoza.Patch* _Val)
     {
-        Minoza.Patch* result = PassThroughPatchVal(_Val);
-        return result;
+        return PassThroughPatchVal(_Val);
     }
 
     internal static unsafe void ClearEtNil(std.et* s, std._Nil A_0)
@@ -745,14 +696,12 @@ internal partial class Module1
     internal static unsafe std.Block16Bytes02* FindDeFromKtNode(std.eu* s, std.kt* _Pnode)
     {
         // The node is mapped through gss to its 16-byte value.
-        std.Block16Bytes02* result = FindDeByValue(s, gss(_Pnode));
-        return result;
+        return FindDeByValue(s, gss(_Pnode));
     }
 
     internal static unsafe std.Block16Bytes02* FindDeByValue(std.eu* s, std.Block16Bytes02* _Val)
     {
-        std.Block16Bytes02* result = PassThroughDeVal(_Val);
-        return result;
+        return PassThroughDeVal(_Val);
     }
 
     internal static unsafe void ClearEuNil(std.eu* s, std._Nil A_0)
@@ -768,14 +717,12 @@ internal partial class Module1
     internal static unsafe std.Block8Bytes34* FindDdFromKwNode(std.ev* s, std.kw* _Pnode)
     {
         // The node is mapped through gth to its 8-byte value.
-        std.Block8Bytes34* result = FindDdByValue(s, gth(_Pnode));
-        return result;
+        return FindDdByValue(s, gth(_Pnode));
     }
 
     internal static unsafe std.Block8Bytes34* FindDdByValue(std.ev* s, std.Block8Bytes34* _Val)
     {
-        std.Block8Bytes34* result = PassThroughDdVal(_Val);
-        return result;
+        return PassThroughDdVal(_Val);
     }
 
     internal static unsafe void ClearEvNil(std.ev* s, std._Nil A_0)
@@ -806,8 +753,7 @@ internal partial class Module1
 
     internal static unsafe Eigen.ng* CastOmToNgCopy(Eigen.om* s)
     {
-        Eigen.ng* result = (Eigen.ng*)s;
-        return result;
+        return (Eigen.ng*)s;
     }
 
     /// <summary>
@@ -855,8 +801,7 @@ internal partial class Module1
 
     internal static unsafe std.Block16Bytes04* PassThroughDcVal(std.Block16Bytes04* _Val)
     {
-        std.Block16Bytes04* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.mp* PassThroughMp(std.mp* s)
@@ -866,8 +811,7 @@ internal partial class Module1
 
     internal static unsafe std.Block16Bytes03* PassThroughDbVal(std.Block16Bytes03* _Val)
     {
-        std.Block16Bytes03* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.mq* PassThroughMq(std.mq* s)
@@ -877,8 +821,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.Patch* PassThroughPatchVal(Minoza.Patch* _Val)
     {
-        Minoza.Patch* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.mr* PassThroughMr(std.mr* s)
@@ -888,8 +831,7 @@ internal partial class Module1
 
     internal static unsafe std.Block16Bytes02* PassThroughDeVal(std.Block16Bytes02* _Val)
     {
-        std.Block16Bytes02* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.ms* PassThroughMs(std.ms* s)
@@ -899,26 +841,22 @@ internal partial class Module1
 
     internal static unsafe std.Block8Bytes34* PassThroughDdVal(std.Block8Bytes34* _Val)
     {
-        std.Block8Bytes34* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.bn* CastLkToBn(std.lk* s)
     {
-        std.bn* result = (std.bn*)s;
-        return result;
+        return (std.bn*)s;
     }
 
     internal static unsafe std.bm* CastMdToBm(std.md* s)
     {
-        std.bm* result = (std.bm*)s;
-        return result;
+        return (std.bm*)s;
     }
 
     internal static unsafe std.bl* CastMeToBl(std.me* s)
     {
-        std.bl* result = (std.bl*)s;
-        return result;
+        return (std.bl*)s;
     }
 
     [SpecialName]
@@ -929,62 +867,52 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.WedgePtrCompare* PassThroughWedgeCompareCopy(Minoza.Ultrasound.WedgePtrCompare* _Arg)
     {
-        Minoza.Ultrasound.WedgePtrCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.kk** PassThroughKkSlotCopy(std.kk** _Arg)
     {
-        std.kk** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.TransducerPtrCompare* PassThroughTransducerCompareCopy(Minoza.Ultrasound.TransducerPtrCompare* _Arg)
     {
-        Minoza.Ultrasound.TransducerPtrCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.kn** PassThroughKnSlotCopy(std.kn** _Arg)
     {
-        std.kn** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.PatchCompare* PassThroughPatchCompareCopy(Minoza.PatchCompare* _Arg)
     {
-        Minoza.PatchCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.kq** PassThroughKqSlotCopy(std.kq** _Arg)
     {
-        std.kq** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.ProbeCompare* PassThroughProbeCompareCopy(Minoza.Ultrasound.ProbeCompare* _Arg)
     {
-        Minoza.Ultrasound.ProbeCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.kt** PassThroughKtSlotCopy(std.kt** _Arg)
     {
-        std.kt** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.ConfigurationCompare* PassThroughConfigCompareCopy(Minoza.Ultrasound.ConfigurationCompare* _Arg)
     {
-        Minoza.Ultrasound.ConfigurationCompare* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.kw** PassThroughKwSlotCopy(std.kw** _Arg)
     {
-        std.kw** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void ConstructDbFromTransducer(std.Block16Bytes03* s, Minoza.Ultrasound.Transducer* _Px, std._Ref_count_base* _Rx)
@@ -1014,8 +942,7 @@ internal partial class Module1
 
     internal static unsafe Minoza.Patch* PassThroughPatchCopy(Minoza.Patch* _Arg)
     {
-        Minoza.Patch* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void ConstructDeFromProbe(std.Block16Bytes02* s, Minoza.Ultrasound.Probe* _Px, std._Ref_count_base* _Rx)
@@ -1027,8 +954,7 @@ internal partial class Module1
 
     internal static unsafe std.Block16Bytes02* PassThroughDeCopy(std.Block16Bytes02* _Arg)
     {
-        std.Block16Bytes02* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void AllocateMountingOrientationCopy(std.lu* s, Minoza.Ultrasound.MountingOrientation* _Ptr, Minoza.Ultrasound.MountingOrientation* t)
@@ -1046,94 +972,79 @@ internal partial class Module1
 
     internal static unsafe Minoza.Ultrasound.MountingOrientation* PassThroughMountingOrientation(Minoza.Ultrasound.MountingOrientation* _Src)
     {
-        Minoza.Ultrasound.MountingOrientation* result = _Src;
-        return result;
+        return _Src;
     }
 
     internal static unsafe Minoza.Ultrasound.MountingOrientation** StoreMountingOrientationPtr(Minoza.Ultrasound.MountingOrientation** _Dest, Minoza.Ultrasound.MountingOrientation* _Src)
     {
         *_Dest = _Src;
-        Minoza.Ultrasound.MountingOrientation** result = _Dest;
-        return result;
+        return _Dest;
     }
 
     internal static unsafe Minoza.Geometry** PassThroughGeometryPtr(Minoza.Geometry** _Arg)
     {
-        Minoza.Geometry** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Element* PassThroughElement(Minoza.Ultrasound.Element* _Src)
     {
-        Minoza.Ultrasound.Element* result = _Src;
-        return result;
+        return _Src;
     }
 
     internal static unsafe Minoza.Ultrasound.Element** StoreElementPtr(Minoza.Ultrasound.Element** _Dest, Minoza.Ultrasound.Element* _Src)
     {
         *_Dest = _Src;
-        Minoza.Ultrasound.Element** result = _Dest;
-        return result;
+        return _Dest;
     }
 
     internal static unsafe Minoza.Ultrasound.Wedge** PassThroughWedgePtr(Minoza.Ultrasound.Wedge** _Arg)
     {
-        Minoza.Ultrasound.Wedge** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.TrueDepthFocusing** PassThroughTrueDepthPtr(Minoza.Ultrasound.TrueDepthFocusing** _Arg)
     {
-        Minoza.Ultrasound.TrueDepthFocusing** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Transducer** PassThroughTransducerPtr(Minoza.Ultrasound.Transducer** _Arg)
     {
-        Minoza.Ultrasound.Transducer** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Probe** PassThroughProbePtr(Minoza.Ultrasound.Probe** _Arg)
     {
-        Minoza.Ultrasound.Probe** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.FormationLinear** PassThroughFormationLinearPtr(Minoza.Ultrasound.FormationLinear** _Arg)
     {
-        Minoza.Ultrasound.FormationLinear** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Formation** PassThroughFormationPtr(Minoza.Ultrasound.Formation** _Arg)
     {
-        Minoza.Ultrasound.Formation** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Focusing** PassThroughFocusingPtr(Minoza.Ultrasound.Focusing** _Arg)
     {
-        Minoza.Ultrasound.Focusing** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.ContactWedge** PassThroughContactWedgePtr(Minoza.Ultrasound.ContactWedge** _Arg)
     {
-        Minoza.Ultrasound.ContactWedge** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Minoza.Ultrasound.Configuration** PassThroughConfigurationPtr(Minoza.Ultrasound.Configuration** _Arg)
     {
-        Minoza.Ultrasound.Configuration** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std._One_then_variadic_args_t* PassThroughOneTag(std._One_then_variadic_args_t* _Arg)
     {
-        std._One_then_variadic_args_t* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.jw* AssignJwFromKl(std.jw* s, std._One_then_variadic_args_t __unnamed000, std.kl* _Val1)
