@@ -5,44 +5,34 @@ internal partial class Module1 {
     /// in both places.
     /// </summary>
     internal static unsafe Minoza.CSTreeBldrBase.BarGeometryFty** AsBarGeometryFtyPtrs(std.BarGeometryFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.BarGeometryFty** t = (Minoza.CSTreeBldrBase.BarGeometryFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.BarGeometryFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PlateGeometryFty** AsPlateGeometryFtyPtrs(std.PlateGeometryFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PlateGeometryFty** t = (Minoza.CSTreeBldrBase.PlateGeometryFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PlateGeometryFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ContactWedgeFty** AsContactWedgeFtyPtrs(std.ContactWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ContactWedgeFty** t = (Minoza.CSTreeBldrBase.ContactWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ContactWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PADualWedgeFty** AsPaDualWedgeFtyPtrs(std.PaDualWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PADualWedgeFty** t = (Minoza.CSTreeBldrBase.PADualWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PADualWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PAWedgeFty** AsPaWedgeFtyPtrs(std.PaWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PAWedgeFty** t = (Minoza.CSTreeBldrBase.PAWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PAWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.UTWedgeFty** AsUtWedgeFtyPtrs(std.UtWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.UTWedgeFty** t = (Minoza.CSTreeBldrBase.UTWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.UTWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPEFty** AsConfigurationUtpeFtyPtrs(std.ConfigurationUtpeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPEFty** t = (Minoza.CSTreeBldrBase.ConfigurationUTPEFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationUTPEFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPCFty** AsConfigurationUtpcFtyPtrs(std.ConfigurationUtpcFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPCFty** t = (Minoza.CSTreeBldrBase.ConfigurationUTPCFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationUTPCFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationTOFDFty** AsConfigurationTofdFtyPtrs(std.ConfigurationTofdFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationTOFDFty** t = (Minoza.CSTreeBldrBase.ConfigurationTOFDFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationTOFDFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationPAFty** AsConfigurationPaFtyPtrs(std.ConfigurationPaFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationPAFty** t = (Minoza.CSTreeBldrBase.ConfigurationPAFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationPAFty**)s;
     }
     /// <summary>
     /// Moves a phased-array configuration from its own pair (_Right) into a base-configuration pair
@@ -305,176 +295,134 @@ internal partial class Module1 {
     /// this address.
     /// </summary>
     internal static unsafe Minoza.CSGraphBldr.DualProbeFty** PointerSlotOfDualProbe(std.DualProbeFtyPair* s) {
-        { Minoza.CSGraphBldr.DualProbeFty** t = CastDualProbeFtyPtrs((std.DualProbeFtyStorage*)s);
-            return t; }
+        return CastDualProbeFtyPtrs((std.DualProbeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSGraphBldr.ProbeFty** PointerSlotOfProbe(std.ProbeFtyPair* s) {
-        { Minoza.CSGraphBldr.ProbeFty** t = CastProbeFtyPtrs((std.ProbeFtyStorage*)s);
-            return t; }
+        return CastProbeFtyPtrs((std.ProbeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRectangularFty** PointerSlotOfTransducerUtRectangular(std.TransducerUtRectangularFtyPair* s) {
-        { Minoza.CSGraphBldr.TransducerUtRectangularFty** t = CastTransducerUtRectangularFtyPtrs((std.TransducerUtRectangularFtyStorage*)s);
-            return t; }
+        return CastTransducerUtRectangularFtyPtrs((std.TransducerUtRectangularFtyStorage*)s);
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRoundFty** PointerSlotOfTransducerUtRound(std.TransducerUtRoundFtyPair* s) {
-        { Minoza.CSGraphBldr.TransducerUtRoundFty** t = CastTransducerUtRoundFtyPtrs((std.TransducerUtRoundFtyStorage*)s);
-            return t; }
+        return CastTransducerUtRoundFtyPtrs((std.TransducerUtRoundFtyStorage*)s);
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerPAFty** PointerSlotOfTransducerPa(std.TransducerPaFtyPair* s) {
-        { Minoza.CSGraphBldr.TransducerPAFty** t = CastTransducerPaFtyPtrs((std.TransducerPaFtyStorage*)s);
-            return t; }
+        return CastTransducerPaFtyPtrs((std.TransducerPaFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.HalfPathFocusingFty** PointerSlotOfHalfPathFocusing(std.HalfPathFocusingFtyPair* s) {
-        { Minoza.CSTreeBldrBase.HalfPathFocusingFty** t = CastHalfPathFocusingFtyPtrs((std.HalfPathFocusingFtyStorage*)s);
-            return t; }
+        return CastHalfPathFocusingFtyPtrs((std.HalfPathFocusingFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.TrueDepthFocusingFty** PointerSlotOfTrueDepthFocusing(std.TrueDepthFocusingFtyPair* s) {
-        { Minoza.CSTreeBldrBase.TrueDepthFocusingFty** t = CastTrueDepthFocusingFtyPtrs((std.TrueDepthFocusingFtyStorage*)s);
-            return t; }
+        return CastTrueDepthFocusingFtyPtrs((std.TrueDepthFocusingFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationLinearFty** PointerSlotOfFormationLinear(std.FormationLinearFtyPair* s) {
-        { Minoza.CSTreeBldrBase.FormationLinearFty** t = CastFormationLinearFtyPtrs((std.FormationLinearFtyStorage*)s);
-            return t; }
+        return CastFormationLinearFtyPtrs((std.FormationLinearFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationSectorialFty** PointerSlotOfFormationSectorial(std.FormationSectorialFtyPair* s) {
-        { Minoza.CSTreeBldrBase.FormationSectorialFty** t = CastFormationSectorialFtyPtrs((std.FormationSectorialFtyStorage*)s);
-            return t; }
+        return CastFormationSectorialFtyPtrs((std.FormationSectorialFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationCompoundFty** PointerSlotOfFormationCompound(std.FormationCompoundFtyPair* s) {
-        { Minoza.CSTreeBldrBase.FormationCompoundFty** t = CastFormationCompoundFtyPtrs((std.FormationCompoundFtyStorage*)s);
-            return t; }
+        return CastFormationCompoundFtyPtrs((std.FormationCompoundFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.PipeGeometryFty** PointerSlotOfPipeGeometry(std.PipeGeometryFtyPair* s) {
-        { Minoza.CSTreeBldrBase.PipeGeometryFty** t = CastPipeGeometryFtyPtrs((std.PipeGeometryFtyStorage*)s);
-            return t; }
+        return CastPipeGeometryFtyPtrs((std.PipeGeometryFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.BarGeometryFty** PointerSlotOfBarGeometry(std.BarGeometryFtyPair* s) {
-        { Minoza.CSTreeBldrBase.BarGeometryFty** t = CastBarGeometryFtyPtrs((std.BarGeometryFtyStorage*)s);
-            return t; }
+        return CastBarGeometryFtyPtrs((std.BarGeometryFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.PlateGeometryFty** PointerSlotOfPlateGeometry(std.PlateGeometryFtyPair* s) {
-        { Minoza.CSTreeBldrBase.PlateGeometryFty** t = CastPlateGeometryFtyPtrs((std.PlateGeometryFtyStorage*)s);
-            return t; }
+        return CastPlateGeometryFtyPtrs((std.PlateGeometryFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.ContactWedgeFty** PointerSlotOfContactWedge(std.ContactWedgeFtyPair* s) {
-        { Minoza.CSTreeBldrBase.ContactWedgeFty** t = CastContactWedgeFtyPtrs((std.ContactWedgeFtyStorage*)s);
-            return t; }
+        return CastContactWedgeFtyPtrs((std.ContactWedgeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.PADualWedgeFty** PointerSlotOfPaDualWedge(std.PaDualWedgeFtyPair* s) {
-        { Minoza.CSTreeBldrBase.PADualWedgeFty** t = CastPaDualWedgeFtyPtrs((std.PaDualWedgeFtyStorage*)s);
-            return t; }
+        return CastPaDualWedgeFtyPtrs((std.PaDualWedgeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.PAWedgeFty** PointerSlotOfPaWedge(std.PaWedgeFtyPair* s) {
-        { Minoza.CSTreeBldrBase.PAWedgeFty** t = CastPaWedgeFtyPtrs((std.PaWedgeFtyStorage*)s);
-            return t; }
+        return CastPaWedgeFtyPtrs((std.PaWedgeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.UTWedgeFty** PointerSlotOfUtWedge(std.UtWedgeFtyPair* s) {
-        { Minoza.CSTreeBldrBase.UTWedgeFty** t = CastUtWedgeFtyPtrs((std.UtWedgeFtyStorage*)s);
-            return t; }
+        return CastUtWedgeFtyPtrs((std.UtWedgeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPEFty** PointerSlotOfConfigurationUtpe(std.ConfigurationUtpeFtyPair* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPEFty** t = CastConfigurationUtpeFtyPtrs((std.ConfigurationUtpeFtyStorage*)s);
-            return t; }
+        return CastConfigurationUtpeFtyPtrs((std.ConfigurationUtpeFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPCFty** PointerSlotOfConfigurationUtpc(std.ConfigurationUtpcFtyPair* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPCFty** t = CastConfigurationUtpcFtyPtrs((std.ConfigurationUtpcFtyStorage*)s);
-            return t; }
+        return CastConfigurationUtpcFtyPtrs((std.ConfigurationUtpcFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationTOFDFty** PointerSlotOfConfigurationTofd(std.ConfigurationTofdFtyPair* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationTOFDFty** t = CastConfigurationTofdFtyPtrs((std.ConfigurationTofdFtyStorage*)s);
-            return t; }
+        return CastConfigurationTofdFtyPtrs((std.ConfigurationTofdFtyStorage*)s);
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationPAFty** PointerSlotOfConfigurationPa(std.ConfigurationPaFtyPair* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationPAFty** t = CastConfigurationPaFtyPtrs((std.ConfigurationPaFtyStorage*)s);
-            return t; }
+        return CastConfigurationPaFtyPtrs((std.ConfigurationPaFtyStorage*)s);
     }
     /// <summary>
     /// This is a pure reinterpretation with no copy and no check. The first 8 bytes of the storage
     /// are read as the record pointer. A null s gives a null result, and dereferencing that faults.
     /// </summary>
     internal static unsafe Minoza.CSGraphBldr.DualProbeFty** CastDualProbeFtyPtrs(std.DualProbeFtyStorage* s) {
-        { Minoza.CSGraphBldr.DualProbeFty** t = (Minoza.CSGraphBldr.DualProbeFty**)s;
-            return t; }
+        return (Minoza.CSGraphBldr.DualProbeFty**)s;
     }
     internal static unsafe Minoza.CSGraphBldr.ProbeFty** CastProbeFtyPtrs(std.ProbeFtyStorage* s) {
-        { Minoza.CSGraphBldr.ProbeFty** t = (Minoza.CSGraphBldr.ProbeFty**)s;
-            return t; }
+        return (Minoza.CSGraphBldr.ProbeFty**)s;
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRectangularFty** CastTransducerUtRectangularFtyPtrs(std.TransducerUtRectangularFtyStorage* s) {
-        { Minoza.CSGraphBldr.TransducerUtRectangularFty** t = (Minoza.CSGraphBldr.TransducerUtRectangularFty**)s;
-            return t; }
+        return (Minoza.CSGraphBldr.TransducerUtRectangularFty**)s;
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerUtRoundFty** CastTransducerUtRoundFtyPtrs(std.TransducerUtRoundFtyStorage* s) {
-        { Minoza.CSGraphBldr.TransducerUtRoundFty** t = (Minoza.CSGraphBldr.TransducerUtRoundFty**)s;
-            return t; }
+        return (Minoza.CSGraphBldr.TransducerUtRoundFty**)s;
     }
     internal static unsafe Minoza.CSGraphBldr.TransducerPAFty** CastTransducerPaFtyPtrs(std.TransducerPaFtyStorage* s) {
-        { Minoza.CSGraphBldr.TransducerPAFty** t = (Minoza.CSGraphBldr.TransducerPAFty**)s;
-            return t; }
+        return (Minoza.CSGraphBldr.TransducerPAFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.HalfPathFocusingFty** CastHalfPathFocusingFtyPtrs(std.HalfPathFocusingFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.HalfPathFocusingFty** t = (Minoza.CSTreeBldrBase.HalfPathFocusingFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.HalfPathFocusingFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.TrueDepthFocusingFty** CastTrueDepthFocusingFtyPtrs(std.TrueDepthFocusingFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.TrueDepthFocusingFty** t = (Minoza.CSTreeBldrBase.TrueDepthFocusingFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.TrueDepthFocusingFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationLinearFty** CastFormationLinearFtyPtrs(std.FormationLinearFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.FormationLinearFty** t = (Minoza.CSTreeBldrBase.FormationLinearFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.FormationLinearFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationSectorialFty** CastFormationSectorialFtyPtrs(std.FormationSectorialFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.FormationSectorialFty** t = (Minoza.CSTreeBldrBase.FormationSectorialFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.FormationSectorialFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.FormationCompoundFty** CastFormationCompoundFtyPtrs(std.FormationCompoundFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.FormationCompoundFty** t = (Minoza.CSTreeBldrBase.FormationCompoundFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.FormationCompoundFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PipeGeometryFty** CastPipeGeometryFtyPtrs(std.PipeGeometryFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PipeGeometryFty** t = (Minoza.CSTreeBldrBase.PipeGeometryFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PipeGeometryFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.BarGeometryFty** CastBarGeometryFtyPtrs(std.BarGeometryFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.BarGeometryFty** t = (Minoza.CSTreeBldrBase.BarGeometryFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.BarGeometryFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PlateGeometryFty** CastPlateGeometryFtyPtrs(std.PlateGeometryFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PlateGeometryFty** t = (Minoza.CSTreeBldrBase.PlateGeometryFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PlateGeometryFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ContactWedgeFty** CastContactWedgeFtyPtrs(std.ContactWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ContactWedgeFty** t = (Minoza.CSTreeBldrBase.ContactWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ContactWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PADualWedgeFty** CastPaDualWedgeFtyPtrs(std.PaDualWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PADualWedgeFty** t = (Minoza.CSTreeBldrBase.PADualWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PADualWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.PAWedgeFty** CastPaWedgeFtyPtrs(std.PaWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.PAWedgeFty** t = (Minoza.CSTreeBldrBase.PAWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.PAWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.UTWedgeFty** CastUtWedgeFtyPtrs(std.UtWedgeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.UTWedgeFty** t = (Minoza.CSTreeBldrBase.UTWedgeFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.UTWedgeFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPEFty** CastConfigurationUtpeFtyPtrs(std.ConfigurationUtpeFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPEFty** t = (Minoza.CSTreeBldrBase.ConfigurationUTPEFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationUTPEFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationUTPCFty** CastConfigurationUtpcFtyPtrs(std.ConfigurationUtpcFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationUTPCFty** t = (Minoza.CSTreeBldrBase.ConfigurationUTPCFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationUTPCFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationTOFDFty** CastConfigurationTofdFtyPtrs(std.ConfigurationTofdFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationTOFDFty** t = (Minoza.CSTreeBldrBase.ConfigurationTOFDFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationTOFDFty**)s;
     }
     internal static unsafe Minoza.CSTreeBldrBase.ConfigurationPAFty** CastConfigurationPaFtyPtrs(std.ConfigurationPaFtyStorage* s) {
-        { Minoza.CSTreeBldrBase.ConfigurationPAFty** t = (Minoza.CSTreeBldrBase.ConfigurationPAFty**)s;
-            return t; }
+        return (Minoza.CSTreeBldrBase.ConfigurationPAFty**)s;
     }
     /// <summary>
     /// This is an identity function and returns its argument unchanged. It keeps the call shape
